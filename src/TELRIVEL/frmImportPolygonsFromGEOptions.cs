@@ -183,8 +183,6 @@ namespace TELRIVEL {
             // IsUnitMeters 1 meters, 0 feet
             LispString = LispString + (rbtnUnitsMeters.Checked == true ? " 1 " : " 0 ");
             
-            LispString = LispString + f.LispString;
-            
             LispString = LispString + f.LispString + ")";
         }
 

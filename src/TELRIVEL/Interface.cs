@@ -1,0 +1,371 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EARTHLib;
+
+namespace TELRIVEL
+{
+    /// <summary>
+    /// The class that the CAD program's LISP code creates: option dialogs, coordinate conversion
+    /// between the drawing's grid and WGS 84, and the link with Google Earth.
+    /// </summary>
+    public class Interface
+    {
+        public static CultureInfo _cInfoEnUS = new CultureInfo("en-US");
+
+        private static DataTable _gridTable;
+
+        private string _units = "m";
+        private int _hUTM;
+        private int _hWGS84;
+        private ApplicationGEClass _appGE;
+
+        public Interface()
+        {
+        }
+
+        /// <summary>
+        /// Calls the Interface method of that name with args and returns its result, or null when
+        /// there is no such method.
+        /// </summary>
+        public static object InvokeGEMethod(string methodName, object[] args)
+        {
+            MethodInfo method = typeof(Interface).GetMethod(methodName);
+            if (method == null)
+                return null;
+            return method.Invoke(method.IsStatic ? null : new Interface(), args);
+        }
+
+        #region Grid table
+
+        /// <summary>
+        /// One row per coordinate system: numId (EPSG), Country, GridName, read once from the
+        /// embedded GridData.csv.
+        /// </summary>
+        internal static DataTable GridTable
+        {
+            get
+            {
+                if (_gridTable == null)
+                {
+                    DataTable table = new DataTable("GridData");
+                    table.Columns.Add("numId", typeof(int));
+                    table.Columns.Add("Country", typeof(string));
+                    table.Columns.Add("GridName", typeof(string));
+                    using (StreamReader reader = new StreamReader(typeof(Interface).Assembly.GetManifestResourceStream("TELRIVEL.GridData.csv")))
+                    {
+                        reader.ReadLine();
+                        string line;
+                        while ((line = reader.ReadLine()) != null)
+                        {
+                            string[] fields = line.Split(';');
+                            if (fields.Length == 3)
+                                table.Rows.Add(int.Parse(fields[0], _cInfoEnUS), fields[1], fields[2]);
+                        }
+                    }
+                    _gridTable = table;
+                }
+                return _gridTable;
+            }
+        }
+
+        /// <summary>
+        /// The first row that the DataTable.Select filter and sort order give, as
+        /// {numId, Country, GridName}; null when none matches.
+        /// </summary>
+        public string[] CE_FilterGridData(string filter, string order)
+        {
+            DataRow[] rows = GridTable.Select(filter, order);
+            if (rows.Length == 0)
+                return null;
+            return new string[] { rows[0]["numId"].ToString(), (string)rows[0]["Country"], (string)rows[0]["GridName"] };
+        }
+
+        #endregion
+
+        #region Option dialogs
+
+        /// <summary>
+        /// The CAD window as owner of a form; none for 0.
+        /// </summary>
+        private static IWin32Window Owner(int intHwnd)
+        {
+            return intHwnd == 0 ? null : new WindowWrapper((IntPtr)intHwnd);
+        }
+
+        private static bool ShowOptions(Form form, int intHwnd)
+        {
+            return form.ShowDialog(Owner(intHwnd)) == DialogResult.OK;
+        }
+
+        public string ExportPolygonsToGEOptions(int intHwnd)
+        {
+            frmExportPolygonsToGEOptions form = new frmExportPolygonsToGEOptions();
+            return ShowOptions(form, intHwnd) ? form.LispString : "";
+        }
+
+        public string ExportPointToGEOptions(int intHwnd)
+        {
+            frmExportPointGEOptions form = new frmExportPointGEOptions();
+            return ShowOptions(form, intHwnd) ? form.LispString : "";
+        }
+
+        public string ExportImageToGEOptions(int intHwnd)
+        {
+            frmExportImageGEOptions form = new frmExportImageGEOptions();
+            return ShowOptions(form, intHwnd) ? form.LispString : "";
+        }
+
+        public string ImportPolygonsFromGEOptions(int intHwnd)
+        {
+            frmImportPolygonsFromGEOptions form = new frmImportPolygonsFromGEOptions(this);
+            return ShowOptions(form, intHwnd) ? form.LispString : "";
+        }
+
+        public string ImportPointsFromGEOptions(int intHwnd)
+        {
+            frmImportPointGEOptions form = new frmImportPointGEOptions(this);
+            return ShowOptions(form, intHwnd) ? form.LispString : "";
+        }
+
+        public string ImportImageFromGEOptions(int intHwnd)
+        {
+            frmImportImageGEOptions form = new frmImportImageGEOptions();
+            return ShowOptions(form, intHwnd) ? form.LispString : "";
+        }
+
+        public string ImportPolygonMeshFromGEOptions(int intHwnd)
+        {
+            frmPolygonSurfaceOptions form = new frmPolygonSurfaceOptions();
+            return ShowOptions(form, intHwnd) ? form.LispString : "";
+        }
+
+        /// <summary>
+        /// Lets the user check placemarks of the asked kinds in kmlFile; their LISP list, or ""
+        /// when cancelled or when the file has no valid placemark.
+        /// </summary>
+        public string SelectGEPlacemark(string kmlFile, string frmTitle, int Poly, int OpenPoly, int ReadPoint, int CalcElevations, int ElevationZero, int datum, int intHwnd)
+        {
+            frmKmlTree form = new frmKmlTree(kmlFile, Poly != 0, OpenPoly != 0, ReadPoint != 0, CalcElevations != 0, ElevationZero != 0, this, datum);
+            form.FormTitle = frmTitle;
+            bool accepted = ShowOptions(form, intHwnd);
+            return accepted && form.ValidNodesFound ? form.LispString : "";
+        }
+
+        /// <summary>
+        /// Google Earth's My Places file, or "" when there is none.
+        /// </summary>
+        public string GetDefaultGEKmlFileName()
+        {
+            string[] candidates = {
+                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "AppData", "LocalLow", "Google", "GoogleEarth", "myplaces.kml"),
+                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Google", "GoogleEarth", "myplaces.kml")
+            };
+            foreach (string candidate in candidates)
+            {
+                if (File.Exists(candidate))
+                    return candidate;
+            }
+            return "";
+        }
+
+        #endregion
+
+        #region Coordinates
+
+        /// <summary>
+        /// Units of the drawing's grid: "m" or "us-ft".
+        /// </summary>
+        public string Units
+        {
+            get { return _units; }
+            set { _units = value; }
+        }
+
+        /// <summary>
+        /// Defines the drawing's grid: the WGS 84 UTM zone when datum is a WGS 84 UTM EPSG code or
+        /// 0, else the EPSG code datum.
+        /// </summary>
+        public void DefineUTM(int zoneUTM, int south, string units, int datum)
+        {
+            Units = units;
+            if (_hUTM != 0)
+                ProLat.Close(_hUTM);
+            if (datum == 0 || Functions.IsWGS84(datum))
+                _hUTM = ProLat.DefineUTM("WGS84", zoneUTM, south, units);
+            else
+                _hUTM = ProLat.DefineFromFile("EPSG", datum.ToString(), units);
+        }
+
+        /// <summary>
+        /// Metres per grid unit.
+        /// </summary>
+        public double CE_GetGridToMFact()
+        {
+            return Units == "us-ft" ? 1200.0 / 3937.0 : 1.0;
+        }
+
+        private int WGS84Handle
+        {
+            get
+            {
+                if (_hWGS84 == 0)
+                    _hWGS84 = ProLat.DefineLatLong("WGS84");
+                return _hWGS84;
+            }
+        }
+
+        private static double[] Transform(int srcHandle, int destHandle, double x, double y)
+        {
+            double[] X = { x }, Y = { y }, Z = { 0 };
+            if (srcHandle == 0 || destHandle == 0 || ProLat.Transform(srcHandle, destHandle, X, Y, Z, 1) != 0)
+                return null;
+            return new double[] { X[0], Y[0] };
+        }
+
+        /// <summary>
+        /// {longitude, latitude} of a grid point; null when it cannot be converted.
+        /// </summary>
+        internal double[] GridToWGS84(double x, double y)
+        {
+            return Transform(_hUTM, WGS84Handle, x, y);
+        }
+
+        /// <summary>
+        /// {x, y} in the grid of a longitude and latitude; null when it cannot be converted.
+        /// </summary>
+        internal double[] WGS84ToGrid(double longitude, double latitude)
+        {
+            return Transform(WGS84Handle, _hUTM, longitude, latitude);
+        }
+
+        #endregion
+
+        #region Google Earth
+
+        /// <summary>
+        /// Connects with Google Earth unless connected, waiting up to 60 s for it to start.
+        /// </summary>
+        public int InitGE(int intHwnd)
+        {
+            if (_appGE != null)
+                return (int)GEResult.Success;
+            try
+            {
+                _appGE = new ApplicationGEClass();
+            }
+            catch
+            {
+                return (int)GEResult.Error;
+            }
+            GEResult result = Wait(delegate { return _appGE.IsInitialized() != 0; }, 60, "Iniciando Google Earth...", intHwnd, GEResult.Error);
+            if (result != GEResult.Success)
+                _appGE = null;
+            return (int)result;
+        }
+
+        /// <summary>
+        /// Waits up to seconds for done, with the wait form owned by intHwnd when message is not
+        /// null: Success when done, Canceled when the wait form is cancelled, else timeout.
+        /// </summary>
+        private static GEResult Wait(Func<bool> done, double seconds, string message, int intHwnd, GEResult timeout)
+        {
+            frmWait wait = null;
+            if (message != null)
+            {
+                wait = new frmWait(message);
+                wait.Show(Owner(intHwnd));
+            }
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            GEResult result = GEResult.Success;
+            while (!done())
+            {
+                Application.DoEvents();
+                if (wait != null && wait.Canceled)
+                    result = GEResult.Canceled;
+                else if (DateTime.Now > end)
+                    result = timeout;
+                else
+                {
+                    Thread.Sleep(100);
+                    continue;
+                }
+                break;
+            }
+            if (wait != null)
+                wait.Close();
+            return result;
+        }
+
+        /// <summary>
+        /// Points the camera straight down on (latitude, longitude) so that the view shows
+        /// degwView by deghView degrees, then waits for the view to stream.
+        /// </summary>
+        public int SetView(double latitude, double longitude, double degwView, double deghView, int waitSeconds, int displayMessage, int Hwnd)
+        {
+            if (_appGE == null)
+                return (int)GEResult.Error;
+            const double metresPerDegree = 111320;
+            double size = Math.Max(degwView * metresPerDegree * Math.Cos(latitude * Math.PI / 180), deghView * metresPerDegree);
+            // The view spans 60 degrees, so the range is half the size over tan(30).
+            double range = size / (2 * Math.Tan(Math.PI / 6));
+            _appGE.SetCameraParams(latitude, longitude, 0, __MIDL___MIDL_itf_earthcom_0000_0000_0001.RelativeToGroundAltitudeGE, range, 0, 0, 5);
+            return (int)Wait(delegate { return _appGE.StreamingProgressPercentage >= 100; }, waitSeconds,
+                             displayMessage != 0 ? "Cargando vista de Google Earth..." : null, Hwnd, GEResult.Success);
+        }
+
+        /// <summary>
+        /// SetView centred on the grid point (xUTM, yUTM) for a wView by hView grid-unit view.
+        /// </summary>
+        public int SetViewUTM(double xUTM, double yUTM, double wView, double hView, int waitSeconds, int displayMessage, int intHwnd)
+        {
+            double[] southWest = GridToWGS84(xUTM - wView / 2, yUTM - hView / 2);
+            double[] northEast = GridToWGS84(xUTM + wView / 2, yUTM + hView / 2);
+            if (southWest == null || northEast == null)
+                return (int)GEResult.Error;
+            return SetView((southWest[1] + northEast[1]) / 2, (southWest[0] + northEast[0]) / 2,
+                           Math.Abs(northEast[0] - southWest[0]), Math.Abs(northEast[1] - southWest[1]), waitSeconds, displayMessage, intHwnd);
+        }
+
+        private ApplicationGEClass ConnectedGE
+        {
+            get
+            {
+                if (_appGE == null)
+                    InitGE(0);
+                return _appGE;
+            }
+        }
+
+        /// <summary>
+        /// Ground altitude, in Units, at a grid point: views it 1000 m across and reads the
+        /// terrain under the centre of the screen.
+        /// </summary>
+        public double GetUTMGroundAltitude(double xUTM, double yUTM)
+        {
+            ApplicationGEClass ge = ConnectedGE;
+            double across = 1000 / CE_GetGridToMFact();
+            SetViewUTM(xUTM, yUTM, across, across, 5, 0, 0);
+            return ge.GetPointOnTerrainFromScreenCoords(0, 0).Altitude / CE_GetGridToMFact();
+        }
+
+        /// <summary>
+        /// Ground altitude, in Units, at a grid point of the current view, without moving it.
+        /// </summary>
+        public double GEtUTMViewGroundAltitude(double xUTM, double yUTM)
+        {
+            ApplicationGEClass ge = ConnectedGE;
+            double[] point = GridToWGS84(xUTM, yUTM);
+            ViewExtentsGE view = ge.ViewExtents;
+            double screenX = 2 * (point[0] - view.West) / (view.East - view.West) - 1;
+            double screenY = 2 * (point[1] - view.South) / (view.North - view.South) - 1;
+            return ge.GetPointOnTerrainFromScreenCoords(screenX, screenY).Altitude / CE_GetGridToMFact();
+        }
+
+        #endregion
+    }
+}
