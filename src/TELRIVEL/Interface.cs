@@ -23,6 +23,7 @@ namespace TELRIVEL
         private int _hUTM;
         private int _hWGS84;
         private ApplicationGEClass _appGE;
+        private frmWait _waitForm;
 
         public Interface()
         {
@@ -192,13 +193,48 @@ namespace TELRIVEL
         /// </summary>
         public void DefineUTM(int zoneUTM, int south, string units, int datum)
         {
+            if (datum == 0 || Functions.IsWGS84(datum))
+                DefineUTMStr(zoneUTM, south, units, "WGS84");
+            else
+                SetGrid(units, ProLat.DefineFromFile("EPSG", datum.ToString(), units));
+        }
+
+        /// <summary>
+        /// Defines the drawing's grid as a UTM zone on a datum: WGS84, NAD27, NAD83 or ITRF92.
+        /// </summary>
+        public void DefineUTMStr(int zoneUTM, int south, string units, string datum)
+        {
+            SetGrid(units, ProLat.DefineUTM(datum, zoneUTM, south, units));
+        }
+
+        private void SetGrid(string units, int handle)
+        {
             Units = units;
+            CloseUTM();
+            _hUTM = handle;
+        }
+
+        public void CloseUTM()
+        {
             if (_hUTM != 0)
                 ProLat.Close(_hUTM);
-            if (datum == 0 || Functions.IsWGS84(datum))
-                _hUTM = ProLat.DefineUTM("WGS84", zoneUTM, south, units);
-            else
-                _hUTM = ProLat.DefineFromFile("EPSG", datum.ToString(), units);
+            _hUTM = 0;
+        }
+
+        /// <summary>
+        /// WGS 84 is defined again when next needed.
+        /// </summary>
+        public void CloseWGS84()
+        {
+            if (_hWGS84 != 0)
+                ProLat.Close(_hWGS84);
+            _hWGS84 = 0;
+        }
+
+        public void InitApp()
+        {
+            Functions.InitHelp();
+            WGS84();
         }
 
         /// <summary>
@@ -209,14 +245,14 @@ namespace TELRIVEL
             return Units == "us-ft" ? 1200.0 / 3937.0 : 1.0;
         }
 
-        private int WGS84Handle
+        /// <summary>
+        /// The WGS 84 lat/long handle, defined when first needed.
+        /// </summary>
+        private int WGS84()
         {
-            get
-            {
-                if (_hWGS84 == 0)
-                    _hWGS84 = ProLat.DefineLatLong("WGS84");
-                return _hWGS84;
-            }
+            if (_hWGS84 == 0)
+                _hWGS84 = ProLat.DefineLatLong("WGS84");
+            return _hWGS84;
         }
 
         private static double[] Transform(int srcHandle, int destHandle, double x, double y)
@@ -232,7 +268,7 @@ namespace TELRIVEL
         /// </summary>
         internal double[] GridToWGS84(double x, double y)
         {
-            return Transform(_hUTM, WGS84Handle, x, y);
+            return Transform(_hUTM, WGS84(), x, y);
         }
 
         /// <summary>
@@ -240,7 +276,57 @@ namespace TELRIVEL
         /// </summary>
         internal double[] WGS84ToGrid(double longitude, double latitude)
         {
-            return Transform(WGS84Handle, _hUTM, longitude, latitude);
+            return Transform(WGS84(), _hUTM, longitude, latitude);
+        }
+
+        /// <summary>
+        /// "(latitude longitude)" of a grid point in decimal degrees; "" when it cannot be
+        /// converted.
+        /// </summary>
+        public string UTMtoWGS84(double xUTM, double yUTM)
+        {
+            double[] point = GridToWGS84(xUTM, yUTM);
+            if (point == null)
+                return "";
+            return "(" + point[1].ToString("F8", _cInfoEnUS) + " " + point[0].ToString("F8", _cInfoEnUS) + ")";
+        }
+
+        /// <summary>
+        /// Transverse Mercator on WGS 84 with central meridian longMC, scale 0.9996 and false
+        /// easting 500000 m, in Units; the caller closes the handle.
+        /// </summary>
+        private int DefineTME(double longMC)
+        {
+            int custom = ProLat.CustomAdd(0, "proj=tmerc");
+            ProLat.CustomAdd(custom, "lon_0=" + longMC.ToString(_cInfoEnUS));
+            ProLat.CustomAdd(custom, "k=0.9996");
+            ProLat.CustomAdd(custom, "x_0=500000");
+            ProLat.CustomAdd(custom, "datum=WGS84");
+            ProLat.CustomAdd(custom, "units=" + Units);
+            return ProLat.DefineCustom(custom);
+        }
+
+        /// <summary>
+        /// {x, y} in the grid of a point of the TME grid on longMC; null when it cannot be
+        /// converted.
+        /// </summary>
+        public double[] TMEtoUTM(double xTME, double yTME, double longMC)
+        {
+            int hTME = DefineTME(longMC);
+            double[] point = Transform(hTME, _hUTM, xTME, yTME);
+            ProLat.Close(hTME);
+            return point;
+        }
+
+        /// <summary>
+        /// {x, y} in the TME grid on longMC of a grid point; null when it cannot be converted.
+        /// </summary>
+        public double[] UTMtoTME(double xUTM, double yUTM, double longMC)
+        {
+            int hTME = DefineTME(longMC);
+            double[] point = Transform(_hUTM, hTME, xUTM, yUTM);
+            ProLat.Close(hTME);
+            return point;
         }
 
         #endregion
@@ -331,6 +417,89 @@ namespace TELRIVEL
                            Math.Abs(northEast[0] - southWest[0]), Math.Abs(northEast[1] - southWest[1]), waitSeconds, displayMessage, intHwnd);
         }
 
+        /// <summary>
+        /// Releases Google Earth, which keeps running.
+        /// </summary>
+        public void DeInitGE()
+        {
+            _appGE = null;
+        }
+
+        /// <summary>
+        /// Closes Google Earth's main window and releases it; true when one was open.
+        /// </summary>
+        public bool CE_CloseGE()
+        {
+            if (_appGE == null)
+                return false;
+            Form main = Control.FromHandle((IntPtr)_appGE.GetMainHwnd()) as Form;
+            if (main != null)
+                main.Close();
+            _appGE = null;
+            return true;
+        }
+
+        public void StartGEApp(string kmlFileName)
+        {
+            ConnectedGE.OpenKmlFile(kmlFileName, 1);
+        }
+
+        /// <summary>
+        /// True when the connected Google Earth is 4.2 or later, the first with this interface.
+        /// </summary>
+        public bool CheckGEPluginDLLVersion()
+        {
+            return _appGE != null && (_appGE.VersionMajor > 4 || _appGE.VersionMajor == 4 && _appGE.VersionMinor >= 2);
+        }
+
+        /// <summary>
+        /// Google Earth's layer of that name; null when not connected.
+        /// </summary>
+        private FeatureGE Layer(string name)
+        {
+            return _appGE == null ? null : _appGE.GetFeatureByName(name);
+        }
+
+        private void SetLayerVisibility(string name, int visible, double waitSeconds)
+        {
+            FeatureGE layer = Layer(name);
+            if (layer == null)
+                return;
+            layer.Visibility = visible;
+            Wait(delegate { return _appGE.StreamingProgressPercentage >= 100; }, waitSeconds, null, 0, GEResult.Success);
+        }
+
+        private int GetLayerVisibility(string name)
+        {
+            FeatureGE layer = Layer(name);
+            return layer == null ? 0 : layer.Visibility;
+        }
+
+        public void SetTerrainLayerVisibility(int visible)
+        {
+            SetLayerVisibility("Terrain", visible, 0);
+        }
+
+        public void CE_SetTerrainLayerVisibility(int visible, double waitseconds = 5.0)
+        {
+            SetLayerVisibility("Terrain", visible, waitseconds);
+        }
+
+        public int CE_GetTerrainLayerVisibility()
+        {
+            return GetLayerVisibility("Terrain");
+        }
+
+        public void CE_Set3DBuildingVisibility(int visible, double waitSeconds)
+        {
+            SetLayerVisibility("3D Buildings", visible, waitSeconds);
+        }
+
+        public int CE_Get3DBuildingVisibility()
+        {
+            return GetLayerVisibility("3D Buildings");
+        }
+
         private ApplicationGEClass ConnectedGE
         {
             get
@@ -364,6 +533,57 @@ namespace TELRIVEL
             double screenX = 2 * (point[0] - view.West) / (view.East - view.West) - 1;
             double screenY = 2 * (point[1] - view.South) / (view.North - view.South) - 1;
             return ge.GetPointOnTerrainFromScreenCoords(screenX, screenY).Altitude / CE_GetGridToMFact();
+        }
+
+        #endregion
+
+        #region Helpers
+
+        /// <summary>
+        /// Asks a Yes/No question: 1 for Yes, 0 for No.
+        /// </summary>
+        public int Confirm(string message, int intHwnd)
+        {
+            return MessageBox.Show(Owner(intHwnd), message, "TELRIVEL", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? 1 : 0;
+        }
+
+        public void CE_DisplayWaitFrm(string message)
+        {
+            CE_CloseWaitFrm();
+            _waitForm = new frmWait(message);
+            _waitForm.Show();
+            Application.DoEvents();
+        }
+
+        public void CE_CloseWaitFrm()
+        {
+            if (_waitForm != null)
+                _waitForm.Close();
+            _waitForm = null;
+        }
+
+        /// <summary>
+        /// Makes the form with that window handle top-most or not; other processes' windows are
+        /// left as they are.
+        /// </summary>
+        public void CE_SetTopMostWindow(int hwnd, int topMost)
+        {
+            Form form = Control.FromHandle((IntPtr)hwnd) as Form;
+            if (form != null)
+                form.TopMost = topMost != 0;
+        }
+
+        /// <summary>
+        /// The first nchars (at most 32) hex digits of a new GUID.
+        /// </summary>
+        public string CE_NewGUID(int nchars)
+        {
+            return Guid.NewGuid().ToString("N").Substring(0, Math.Min(nchars, 32));
+        }
+
+        public override string ToString()
+        {
+            return "TELRIVEL " + typeof(Interface).Assembly.GetName().Version;
         }
 
         #endregion

@@ -46,7 +46,7 @@ static int is_geographic(PJ *crs)
     return t == PJ_TYPE_GEOGRAPHIC_2D_CRS || t == PJ_TYPE_GEOGRAPHIC_3D_CRS;
 }
 
-/* Keeps crs under a new handle, its values given in units. */
+/* Keeps crs under a new handle, its values given in units (NULL: the system's own units). */
 static int add_def(PJ *crs, const char *units)
 {
     double given = unit_factor(units), native = 1.0;
@@ -57,7 +57,7 @@ static int add_def(PJ *crs, const char *units)
         proj_destroy(crs);
         return fail(ERR_UNITS);
     }
-    if (!is_geographic(crs)) {
+    if (units != NULL && !is_geographic(crs)) {
         PJ *base = proj_get_type(crs) == PJ_TYPE_BOUND_CRS ? proj_get_source_crs(ctx, crs) : proj_clone(ctx, crs);
         PJ *cs = base ? proj_crs_get_coordinate_system(ctx, base) : NULL;
         if (cs == NULL || !proj_cs_get_axis_info(ctx, cs, 0, NULL, NULL, NULL, &native, NULL, NULL, NULL))
@@ -128,6 +128,39 @@ int ProLatDefineFromFile(const char *sDefFile, const char *sCode, const char *sU
         return fail(ERR_DEFINE);
     snprintf(def, sizeof def, "EPSG:%s", sCode);
     return add_def(create(def), sUnits);
+}
+
+static char custom[MAX_HANDLES + 1][512];
+
+/* Adds a key=value parameter to a custom definition; 0 starts a new one. Its number, or 0. */
+int ProLatCustomAdd(int ProLatHandle, const char *sParameter)
+{
+    int n = ProLatHandle;
+    if (n == 0) {
+        for (n = 1; n <= MAX_HANDLES && custom[n][0] != '\0'; n++)
+            ;
+        if (n > MAX_HANDLES)
+            return fail(ERR_FULL);
+    } else if (n < 1 || n > MAX_HANDLES || custom[n][0] == '\0') {
+        return fail(ERR_HANDLE);
+    }
+    if (strlen(custom[n]) + strlen(sParameter) + 3 > sizeof custom[n])
+        return fail(ERR_DEFINE);
+    strcat(custom[n], "+");
+    strcat(custom[n], sParameter);
+    strcat(custom[n], " ");
+    return n;
+}
+
+/* Defines the coordinate system of a custom definition's parameters, in its own units. */
+int ProLatDefineCustom(int ProLatHandle)
+{
+    char def[sizeof custom[0] + 16];
+    if (ProLatHandle < 1 || ProLatHandle > MAX_HANDLES || custom[ProLatHandle][0] == '\0')
+        return fail(ERR_HANDLE);
+    snprintf(def, sizeof def, "%s+type=crs", custom[ProLatHandle]);
+    custom[ProLatHandle][0] = '\0';
+    return add_def(create(def), NULL);
 }
 
 static int valid(int h)
