@@ -1,5 +1,5 @@
 // Does the CAD program's part: creates TELRIVEL.Interface and, for each line of standard input
-// "Member arg arg ...", calls that member by name and prints what it returns. Strings go in
+// "Member arg arg ...", calls that member of IManagedInterface by name and prints what it returns. Strings go in
 // double quotes, numbers bare, (1 2 3) passes a double[]. Blank lines and lines starting with ';'
 // are skipped. A property alone is read; with one argument it is set.
 using System;
@@ -41,7 +41,7 @@ namespace Host
             List<object> args = Parse(line);
             string name = (string)args[0];
             args.RemoveAt(0);
-            Type type = target.GetType();
+            Type type = typeof(TELRIVEL.IManagedInterface);
             PropertyInfo property = type.GetProperty(name);
             if (property != null)
             {

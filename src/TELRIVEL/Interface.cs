@@ -1,11 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using EARTHLib;
+using Google.KML;
 
 namespace TELRIVEL
 {
@@ -13,7 +20,8 @@ namespace TELRIVEL
     /// The class that the CAD program's LISP code creates: option dialogs, coordinate conversion
     /// between the drawing's grid and WGS 84, and the link with Google Earth.
     /// </summary>
-    public class Interface
+    [ComVisible(true), Guid("5C0E8F3A-7B2D-4E61-9A8C-3F1D2B6E4A75"), ProgId("TELRIVEL.Interface"), ClassInterface(ClassInterfaceType.None)]
+    public class Interface : IManagedInterface
     {
         public static CultureInfo _cInfoEnUS = new CultureInfo("en-US");
 
@@ -395,13 +403,35 @@ namespace TELRIVEL
         {
             if (_appGE == null)
                 return (int)GEResult.Error;
-            const double metresPerDegree = 111320;
-            double size = Math.Max(degwView * metresPerDegree * Math.Cos(latitude * Math.PI / 180), deghView * metresPerDegree);
-            // The view spans 60 degrees, so the range is half the size over tan(30).
-            double range = size / (2 * Math.Tan(Math.PI / 6));
-            _appGE.SetCameraParams(latitude, longitude, 0, __MIDL___MIDL_itf_earthcom_0000_0000_0001.RelativeToGroundAltitudeGE, range, 0, 0, 5);
+            _appGE.SetCameraParams(latitude, longitude, 0, __MIDL___MIDL_itf_earthcom_0000_0000_0001.RelativeToGroundAltitudeGE,
+                                   ViewRange(latitude, degwView, deghView), 0, 0, 5);
             return (int)Wait(delegate { return _appGE.StreamingProgressPercentage >= 100; }, waitSeconds,
                              displayMessage != 0 ? "Cargando vista de Google Earth..." : null, Hwnd, GEResult.Success);
+        }
+
+        /// <summary>
+        /// Range of a camera straight down whose 60 degree view shows degwView by deghView degrees
+        /// at latitude: half the larger size over tan(30).
+        /// </summary>
+        private static double ViewRange(double latitude, double degwView, double deghView)
+        {
+            const double metresPerDegree = 111320;
+            double size = Math.Max(degwView * metresPerDegree * Math.Cos(latitude * Math.PI / 180), deghView * metresPerDegree);
+            return size / (2 * Math.Tan(Math.PI / 6));
+        }
+
+        /// <summary>
+        /// {latitude, longitude, width, height} in degrees of a wView by hView grid-unit view
+        /// centred on (xUTM, yUTM); null when it cannot be converted.
+        /// </summary>
+        private double[] GridView(double xUTM, double yUTM, double wView, double hView)
+        {
+            double[] southWest = GridToWGS84(xUTM - wView / 2, yUTM - hView / 2);
+            double[] northEast = GridToWGS84(xUTM + wView / 2, yUTM + hView / 2);
+            if (southWest == null || northEast == null)
+                return null;
+            return new double[] { (southWest[1] + northEast[1]) / 2, (southWest[0] + northEast[0]) / 2,
+                                  Math.Abs(northEast[0] - southWest[0]), Math.Abs(northEast[1] - southWest[1]) };
         }
 
         /// <summary>
@@ -409,12 +439,10 @@ namespace TELRIVEL
         /// </summary>
         public int SetViewUTM(double xUTM, double yUTM, double wView, double hView, int waitSeconds, int displayMessage, int intHwnd)
         {
-            double[] southWest = GridToWGS84(xUTM - wView / 2, yUTM - hView / 2);
-            double[] northEast = GridToWGS84(xUTM + wView / 2, yUTM + hView / 2);
-            if (southWest == null || northEast == null)
+            double[] view = GridView(xUTM, yUTM, wView, hView);
+            if (view == null)
                 return (int)GEResult.Error;
-            return SetView((southWest[1] + northEast[1]) / 2, (southWest[0] + northEast[0]) / 2,
-                           Math.Abs(northEast[0] - southWest[0]), Math.Abs(northEast[1] - southWest[1]), waitSeconds, displayMessage, intHwnd);
+            return SetView(view[0], view[1], view[2], view[3], waitSeconds, displayMessage, intHwnd);
         }
 
         /// <summary>
@@ -537,6 +565,322 @@ namespace TELRIVEL
 
         #endregion
 
+        #region KML documents
+
+        private const string KmlNamespace = "http://www.opengis.net/kml/2.2";
+
+        private XmlDocument _kml;
+        private XmlElement _kmlDocument;
+
+        private XmlElement AddKml(XmlElement parent, string name, string text)
+        {
+            XmlElement element = _kml.CreateElement(name, KmlNamespace);
+            if (text != null)
+                element.InnerText = text;
+            parent.AppendChild(element);
+            return element;
+        }
+
+        /// <summary>
+        /// KML's aabbggrr colour.
+        /// </summary>
+        private static string KmlColor(int r, int g, int b, int a)
+        {
+            return string.Format("{0:x2}{1:x2}{2:x2}{3:x2}", a, b, g, r);
+        }
+
+        private static string KmlNumber(double value)
+        {
+            return value.ToString(_cInfoEnUS);
+        }
+
+        /// <summary>
+        /// Starts a new KML document; the one in progress is dropped.
+        /// </summary>
+        public void InitKmlDoc(string docName, string description)
+        {
+            _kml = new XmlDocument();
+            _kml.AppendChild(_kml.CreateXmlDeclaration("1.0", "UTF-8", null));
+            XmlElement root = _kml.CreateElement("kml", KmlNamespace);
+            _kml.AppendChild(root);
+            _kmlDocument = AddKml(root, "Document", null);
+            AddKml(_kmlDocument, "name", docName);
+            AddKml(_kmlDocument, "description", description);
+        }
+
+        public void NewKmlGEDoc(string docName)
+        {
+            InitKmlDoc(docName, "");
+        }
+
+        private XmlElement AddKmlStyle(string styleName)
+        {
+            XmlElement style = AddKml(_kmlDocument, "Style", null);
+            style.SetAttribute("id", styleName);
+            return style;
+        }
+
+        private XmlElement AddKmlSubStyle(XmlElement style, string name, string color)
+        {
+            XmlElement subStyle = AddKml(style, name, null);
+            AddKml(subStyle, "color", color);
+            AddKml(subStyle, "colorMode", geColorModeEnum.normal.ToString());
+            return subStyle;
+        }
+
+        public void AddNewKmlGEStyle(string styleName, int linR, int linG, int linB, int linA, double widthPixels)
+        {
+            AddKml(AddKmlSubStyle(AddKmlStyle(styleName), "LineStyle", KmlColor(linR, linG, linB, linA)), "width", KmlNumber(widthPixels));
+        }
+
+        public void AddNewKmlPolygonGEStyle(string styleName, int linR, int linG, int linB, int linA, double widthPixels, int polR, int polG, int polB, int polA, int fillPolygon, int outlinePolygon)
+        {
+            XmlElement style = AddKmlStyle(styleName);
+            AddKml(AddKmlSubStyle(style, "LineStyle", KmlColor(linR, linG, linB, linA)), "width", KmlNumber(widthPixels));
+            XmlElement polyStyle = AddKmlSubStyle(style, "PolyStyle", KmlColor(polR, polG, polB, polA));
+            AddKml(polyStyle, "fill", fillPolygon != 0 ? "1" : "0");
+            AddKml(polyStyle, "outline", outlinePolygon != 0 ? "1" : "0");
+        }
+
+        /// <summary>
+        /// An icon style and a label style; pointTag is the label's alpha.
+        /// </summary>
+        public void AddNewKmlPointGEStyle(string styleName, int pointR, int pointG, int pointB, int pointA, double scale, int pointTagR, int pointTagG, int pointTagB, int pointTag, double scaleTag)
+        {
+            XmlElement style = AddKmlStyle(styleName);
+            AddKml(AddKmlSubStyle(style, "IconStyle", KmlColor(pointR, pointG, pointB, pointA)), "scale", KmlNumber(scale));
+            AddKml(AddKmlSubStyle(style, "LabelStyle", KmlColor(pointTagR, pointTagG, pointTagB, pointTag)), "scale", KmlNumber(scaleTag));
+        }
+
+        /// <summary>
+        /// "lon,lat,z" of the grid vertices in a flat x1 y1 z1 x2 y2 z2 ... array (double[] or a
+        /// COM variant array of numbers), z in metres.
+        /// </summary>
+        private List<string> KmlCoordinates(object coordinates)
+        {
+            List<string> points = new List<string>();
+            object[] values = ((Array)coordinates).Cast<object>().ToArray();
+            for (int i = 0; i + 2 < values.Length; i += 3)
+            {
+                double[] point = GridToWGS84(Convert.ToDouble(values[i], _cInfoEnUS), Convert.ToDouble(values[i + 1], _cInfoEnUS));
+                points.Add(KmlNumber(point[0]) + "," + KmlNumber(point[1]) + "," + KmlNumber(Convert.ToDouble(values[i + 2], _cInfoEnUS) * CE_GetGridToMFact()));
+            }
+            return points;
+        }
+
+        private XmlElement AddKmlPlacemark(string name, string description, string styleName)
+        {
+            XmlElement placemark = AddKml(_kmlDocument, "Placemark", null);
+            AddKml(placemark, "name", name);
+            if (description != null)
+                AddKml(placemark, "description", description);
+            AddKml(placemark, "styleUrl", "#" + styleName);
+            return placemark;
+        }
+
+        private void AddKmlGeometry(XmlElement parent, string name, List<string> points)
+        {
+            XmlElement geometry = AddKml(parent, name, null);
+            AddKml(geometry, "altitudeMode", geAltitudeModeEnum.clampToGround.ToString());
+            AddKml(geometry, "coordinates", string.Join(" ", points.ToArray()));
+        }
+
+        public void DrawKmlLineGE(object coordinates, string polygonName, string styleNamestring)
+        {
+            AddKmlGeometry(AddKmlPlacemark(polygonName, null, styleNamestring), "LineString", KmlCoordinates(coordinates));
+        }
+
+        /// <summary>
+        /// A polygon whose outer ring is closed by repeating its first vertex when it is not.
+        /// </summary>
+        public void DrawKmlPolygonGE(object coordinates, string polygonName, string styleName)
+        {
+            List<string> ring = KmlCoordinates(coordinates);
+            if (ring[0] != ring[ring.Count - 1])
+                ring.Add(ring[0]);
+            XmlElement polygon = AddKml(AddKmlPlacemark(polygonName, null, styleName), "Polygon", null);
+            AddKml(polygon, "altitudeMode", geAltitudeModeEnum.clampToGround.ToString());
+            AddKml(AddKml(AddKml(polygon, "outerBoundaryIs", null), "LinearRing", null), "coordinates", string.Join(" ", ring.ToArray()));
+        }
+
+        public void DrawKmlPointGE(object coordinates, string pointName, string pointDescription, string styleName)
+        {
+            AddKmlGeometry(AddKmlPlacemark(pointName, pointDescription, styleName), "Point", KmlCoordinates(coordinates));
+        }
+
+        /// <summary>
+        /// An image laid on the ground over the latitude/longitude box; alfa is its opacity 0-255.
+        /// </summary>
+        public void DrawKmlImageGE(string imageFileName, string imageName, string description, double latNorth, double latSouth, double longEast, double longWest, int alfa)
+        {
+            XmlElement overlay = AddKml(_kmlDocument, "GroundOverlay", null);
+            AddKml(overlay, "name", imageName);
+            AddKml(overlay, "description", description);
+            AddKml(overlay, "color", KmlColor(255, 255, 255, alfa));
+            AddKml(AddKml(overlay, "Icon", null), "href", imageFileName);
+            XmlElement box = AddKml(overlay, "LatLonBox", null);
+            AddKml(box, "north", KmlNumber(latNorth));
+            AddKml(box, "south", KmlNumber(latSouth));
+            AddKml(box, "east", KmlNumber(longEast));
+            AddKml(box, "west", KmlNumber(longWest));
+        }
+
+        /// <summary>
+        /// The document's view: straight down on the grid point (xUTM, yUTM), showing wView by
+        /// hView grid units.
+        /// </summary>
+        public void SetKmlView(double xUTM, double yUTM, double wView, double hView)
+        {
+            double[] view = GridView(xUTM, yUTM, wView, hView);
+            XmlNode old = _kmlDocument["LookAt", KmlNamespace];
+            if (old != null)
+                _kmlDocument.RemoveChild(old);
+            XmlElement lookAt = _kml.CreateElement("LookAt", KmlNamespace);
+            _kmlDocument.InsertAfter(lookAt, _kmlDocument["description", KmlNamespace]);
+            AddKml(lookAt, "longitude", KmlNumber(view[1]));
+            AddKml(lookAt, "latitude", KmlNumber(view[0]));
+            AddKml(lookAt, "range", KmlNumber(ViewRange(view[0], view[2], view[3])));
+            AddKml(lookAt, "tilt", "0");
+            AddKml(lookAt, "heading", "0");
+        }
+
+        public void WriteKmlFile(string fileName)
+        {
+            using (StreamWriter writer = new StreamWriter(fileName))
+                _kml.Save(writer);
+        }
+
+        #endregion
+
+        #region Images
+
+        private static ImageFormat ImageFormatOf(string imageFormat)
+        {
+            switch (imageFormat.ToUpperInvariant())
+            {
+                case "BMP": return ImageFormat.Bmp;
+                case "JPEG": return ImageFormat.Jpeg;
+                case "TIFF": return ImageFormat.Tiff;
+                case "GIF": return ImageFormat.Gif;
+                default: return ImageFormat.Png;
+            }
+        }
+
+        private static Color Grey(Color color)
+        {
+            int grey = (int)(0.299 * color.R + 0.587 * color.G + 0.114 * color.B);
+            return Color.FromArgb(color.A, grey, grey, grey);
+        }
+
+        /// <summary>
+        /// Saves the screen rectangle as an image. Pixels of the background colour become
+        /// transparent, or white, or the new background colour; colorConv 1 turns every other
+        /// pixel black, 2 turns every pixel that is not transparent grey.
+        /// </summary>
+        public void TakeScreenShot(int xminScreen, int yminScreen, int xmaxScreen, int ymaxScreen, int BackColorR, int BackColorG, int BackColorB, int newBackColorR, int newBackColorG, int newBackColorB, int makeBackGTransparent, int colorConv, int makeBackGWhite, string imageFormat, string fileName)
+        {
+            Color newBack = makeBackGTransparent != 0 ? Color.Transparent : makeBackGWhite != 0 ? Color.White : Color.FromArgb(newBackColorR, newBackColorG, newBackColorB);
+            using (Bitmap image = Functions.TakeScreenShot(Rectangle.FromLTRB(xminScreen, yminScreen, xmaxScreen, ymaxScreen)))
+            {
+                for (int x = 0; x < image.Width; x++)
+                {
+                    for (int y = 0; y < image.Height; y++)
+                    {
+                        Color pixel = image.GetPixel(x, y);
+                        bool background = pixel.R == BackColorR && pixel.G == BackColorG && pixel.B == BackColorB;
+                        if (background)
+                            pixel = newBack;
+                        else if (colorConv == 1)
+                            pixel = Color.Black;
+                        if (colorConv == 2 && pixel.A != 0)
+                            pixel = Grey(pixel);
+                        image.SetPixel(x, y, pixel);
+                    }
+                }
+                image.Save(fileName, ImageFormatOf(imageFormat));
+            }
+        }
+
+        /// <summary>
+        /// {latNorth, latSouth, lonEast, lonWest} of the four corners of a grid box, the order
+        /// DrawKmlImageGE takes.
+        /// </summary>
+        public double[] CE_PMinMaxUTMCoords(double xMinUTM, double yMinUTM, double xMaxUTM, double yMaxUTM)
+        {
+            double[][] corners = { GridToWGS84(xMinUTM, yMinUTM), GridToWGS84(xMaxUTM, yMinUTM), GridToWGS84(xMaxUTM, yMaxUTM), GridToWGS84(xMinUTM, yMaxUTM) };
+            return new double[] { corners.Max(c => c[1]), corners.Min(c => c[1]), corners.Max(c => c[0]), corners.Min(c => c[0]) };
+        }
+
+        /// <summary>
+        /// Saves a mosaic of Google Earth's render window over a grid area: its current view
+        /// (getImgFromGE 0) or the given box (1), grown by marginPercent about its centre and cut
+        /// into (zoomLevel + 1) by (zoomLevel + 1) tiles, each viewed and captured in turn.
+        /// Returns {xmin, ymin, xmax, ymax} of the area in grid units.
+        /// </summary>
+        public double[] CE_GetPolygonImage(int zoomLevel, string fileName, int convertToGrayScale, string imageFormat, double marginPercent, int getImgFromGE = 0, double xminUTM = 0, double yminUTM = 0, double xmaxUTM = 0, double ymaxUTM = 0, double waitSeconds = 5.0)
+        {
+            ApplicationGEClass ge = ConnectedGE;
+            CPolygonXY area = new CPolygonXY();
+            if (getImgFromGE == 0)
+            {
+                ViewExtentsGE view = ge.ViewExtents;
+                foreach (double[] corner in new[] { WGS84ToGrid(view.West, view.South), WGS84ToGrid(view.East, view.South), WGS84ToGrid(view.East, view.North), WGS84ToGrid(view.West, view.North) })
+                    area.AddVertex(corner[0], corner[1]);
+            }
+            else
+            {
+                area.AddVertex(xminUTM, yminUTM);
+                area.AddVertex(xmaxUTM, yminUTM);
+                area.AddVertex(xmaxUTM, ymaxUTM);
+                area.AddVertex(xminUTM, ymaxUTM);
+            }
+            double[] box = area.GetBoundingBox();
+            area.Scale(new CPointXY((box[0] + box[2]) / 2, (box[1] + box[3]) / 2), 1 + marginPercent / 100);
+            box = area.GetBoundingBox();
+
+            int tiles = zoomLevel + 1;
+            double tileWidth = (box[2] - box[0]) / tiles, tileHeight = (box[3] - box[1]) / tiles;
+            Control render = Control.FromHandle((IntPtr)ge.GetRenderHwnd());
+            Rectangle screen = render.RectangleToScreen(render.ClientRectangle);
+            Bitmap mosaic = null;
+            Size cell = Size.Empty;
+            for (int row = 0; row < tiles; row++)
+            {
+                for (int column = 0; column < tiles; column++)
+                {
+                    double x = box[0] + (column + 0.5) * tileWidth, y = box[3] - (row + 0.5) * tileHeight;
+                    // SetView fits the larger size across the window: widened so the tile fits both ways.
+                    SetViewUTM(x, y, Math.Max(tileWidth, tileHeight * screen.Width / screen.Height), tileHeight, (int)waitSeconds, 0, 0);
+                    // The part of the view that the tile covers, in the render window's pixels.
+                    ViewExtentsGE view = ge.ViewExtents;
+                    double[] northWest = GridToWGS84(x - tileWidth / 2, y + tileHeight / 2), southEast = GridToWGS84(x + tileWidth / 2, y - tileHeight / 2);
+                    RectangleF part = RectangleF.FromLTRB((float)((northWest[0] - view.West) / (view.East - view.West) * screen.Width),
+                                                          (float)((view.North - northWest[1]) / (view.North - view.South) * screen.Height),
+                                                          (float)((southEast[0] - view.West) / (view.East - view.West) * screen.Width),
+                                                          (float)((view.North - southEast[1]) / (view.North - view.South) * screen.Height));
+                    if (mosaic == null)
+                    {
+                        cell = Size.Round(part.Size);
+                        mosaic = new Bitmap(cell.Width * tiles, cell.Height * tiles);
+                    }
+                    using (Bitmap capture = Functions.TakeScreenShot(screen))
+                    using (Graphics g = Graphics.FromImage(mosaic))
+                        g.DrawImage(capture, new Rectangle(column * cell.Width, row * cell.Height, cell.Width, cell.Height), part, GraphicsUnit.Pixel);
+                }
+            }
+            if (convertToGrayScale != 0)
+            {
+                for (int px = 0; px < mosaic.Width; px++)
+                    for (int py = 0; py < mosaic.Height; py++)
+                        mosaic.SetPixel(px, py, Grey(mosaic.GetPixel(px, py)));
+            }
+            mosaic.Save(fileName, ImageFormatOf(imageFormat));
+            mosaic.Dispose();
+            return box;
+        }
+
+        #endregion
+
         #region Helpers
 
         /// <summary>
@@ -584,6 +928,11 @@ namespace TELRIVEL
         public override string ToString()
         {
             return "TELRIVEL " + typeof(Interface).Assembly.GetName().Version;
+        }
+
+        string IManagedInterface.ToString
+        {
+            get { return ToString(); }
         }
 
         #endregion

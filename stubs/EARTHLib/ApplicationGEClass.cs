@@ -65,6 +65,11 @@ namespace EARTHLib
             return (int)_window.Handle;
         }
 
+        public int GetRenderHwnd()
+        {
+            return (int)_render.Handle;
+        }
+
         /// <summary>
         /// The layer of that name; null when there is none.
         /// </summary>
