@@ -161,8 +161,8 @@ namespace TELRIVEL
         {
             frmKmlTree form = new frmKmlTree(kmlFile, Poly != 0, OpenPoly != 0, ReadPoint != 0, CalcElevations != 0, ElevationZero != 0, this, datum);
             form.FormTitle = frmTitle;
-            bool accepted = ShowOptions(form, intHwnd);
-            return accepted && form.ValidNodesFound ? form.LispString : "";
+            // Without a valid placemark the form closes itself, so it is not accepted.
+            return ShowOptions(form, intHwnd) ? form.LispString : "";
         }
 
         /// <summary>
@@ -380,15 +380,16 @@ namespace TELRIVEL
             {
                 Application.DoEvents();
                 if (wait != null && wait.Canceled)
-                    result = GEResult.Canceled;
-                else if (DateTime.Now > end)
-                    result = timeout;
-                else
                 {
-                    Thread.Sleep(100);
-                    continue;
+                    result = GEResult.Canceled;
+                    break;
                 }
-                break;
+                if (DateTime.Now > end)
+                {
+                    result = timeout;
+                    break;
+                }
+                Thread.Sleep(100);
             }
             if (wait != null)
                 wait.Close();
@@ -812,6 +813,15 @@ namespace TELRIVEL
         }
 
         /// <summary>
+        /// The pixel of a {longitude, latitude} point in a render window of that size showing view.
+        /// </summary>
+        private static PointF ViewPixel(ViewExtentsGE view, Size size, double[] point)
+        {
+            return new PointF((float)((point[0] - view.West) / (view.East - view.West) * size.Width),
+                              (float)((view.North - point[1]) / (view.North - view.South) * size.Height));
+        }
+
+        /// <summary>
         /// Saves a mosaic of Google Earth's render window over a grid area: its current view
         /// (getImgFromGE 0) or the given box (1), grown by marginPercent about its centre and cut
         /// into (zoomLevel + 1) by (zoomLevel + 1) tiles, each viewed and captured in turn.
@@ -851,13 +861,10 @@ namespace TELRIVEL
                     double x = box[0] + (column + 0.5) * tileWidth, y = box[3] - (row + 0.5) * tileHeight;
                     // SetView fits the larger size across the window: widened so the tile fits both ways.
                     SetViewUTM(x, y, Math.Max(tileWidth, tileHeight * screen.Width / screen.Height), tileHeight, (int)waitSeconds, 0, 0);
-                    // The part of the view that the tile covers, in the render window's pixels.
-                    ViewExtentsGE view = ge.ViewExtents;
-                    double[] northWest = GridToWGS84(x - tileWidth / 2, y + tileHeight / 2), southEast = GridToWGS84(x + tileWidth / 2, y - tileHeight / 2);
-                    RectangleF part = RectangleF.FromLTRB((float)((northWest[0] - view.West) / (view.East - view.West) * screen.Width),
-                                                          (float)((view.North - northWest[1]) / (view.North - view.South) * screen.Height),
-                                                          (float)((southEast[0] - view.West) / (view.East - view.West) * screen.Width),
-                                                          (float)((view.North - southEast[1]) / (view.North - view.South) * screen.Height));
+                    // The part of the view that the tile covers.
+                    PointF northWest = ViewPixel(ge.ViewExtents, screen.Size, GridToWGS84(x - tileWidth / 2, y + tileHeight / 2));
+                    PointF southEast = ViewPixel(ge.ViewExtents, screen.Size, GridToWGS84(x + tileWidth / 2, y - tileHeight / 2));
+                    RectangleF part = RectangleF.FromLTRB(northWest.X, northWest.Y, southEast.X, southEast.Y);
                     if (mosaic == null)
                     {
                         cell = Size.Round(part.Size);
