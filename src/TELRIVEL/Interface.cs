@@ -406,8 +406,16 @@ namespace TELRIVEL
                 return (int)GEResult.Error;
             _appGE.SetCameraParams(latitude, longitude, 0, __MIDL___MIDL_itf_earthcom_0000_0000_0001.RelativeToGroundAltitudeGE,
                                    ViewRange(latitude, degwView, deghView), 0, 0, 5);
-            return (int)Wait(delegate { return _appGE.StreamingProgressPercentage >= 100; }, waitSeconds,
-                             displayMessage != 0 ? "Cargando vista de Google Earth..." : null, Hwnd, GEResult.Success);
+            return (int)WaitForStreaming(waitSeconds, displayMessage != 0 ? "Cargando vista de Google Earth..." : null, Hwnd);
+        }
+
+        /// <summary>
+        /// Waits up to seconds for Google Earth to stream the view; not waiting long enough is
+        /// not an error.
+        /// </summary>
+        private GEResult WaitForStreaming(double seconds, string message, int intHwnd)
+        {
+            return Wait(delegate { return _appGE.StreamingProgressPercentage >= 100; }, seconds, message, intHwnd, GEResult.Success);
         }
 
         /// <summary>
@@ -495,7 +503,7 @@ namespace TELRIVEL
             if (layer == null)
                 return;
             layer.Visibility = visible;
-            Wait(delegate { return _appGE.StreamingProgressPercentage >= 100; }, waitSeconds, null, 0, GEResult.Success);
+            WaitForStreaming(waitSeconds, null, 0);
         }
 
         private int GetLayerVisibility(string name)
