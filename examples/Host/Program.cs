@@ -1,7 +1,8 @@
 // Does the CAD program's part: creates TELRIVEL.Interface and, for each line of standard input
 // "Member arg arg ...", calls that member of IManagedInterface by name and prints what it returns. Strings go in
 // double quotes, numbers bare, (1 2 3) passes a double[]. Blank lines and lines starting with ';'
-// are skipped. A property alone is read; with one argument it is set.
+// are skipped. A property alone is read; with one argument it is set. Pending window messages are
+// processed after each call.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -33,6 +34,8 @@ namespace Host
                         e = e.InnerException;
                     Console.WriteLine("error: " + e.Message);
                 }
+                // The CAD program's message loop: windows that the call closed leave the screen.
+                System.Windows.Forms.Application.DoEvents();
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -435,11 +436,12 @@ namespace TELRIVEL
         /// </summary>
         private double[] GridView(double xUTM, double yUTM, double wView, double hView)
         {
+            double[] centre = GridToWGS84(xUTM, yUTM);
             double[] southWest = GridToWGS84(xUTM - wView / 2, yUTM - hView / 2);
             double[] northEast = GridToWGS84(xUTM + wView / 2, yUTM + hView / 2);
-            if (southWest == null || northEast == null)
+            if (centre == null || southWest == null || northEast == null)
                 return null;
-            return new double[] { (southWest[1] + northEast[1]) / 2, (southWest[0] + northEast[0]) / 2,
+            return new double[] { centre[1], centre[0],
                                   Math.Abs(northEast[0] - southWest[0]), Math.Abs(northEast[1] - southWest[1]) };
         }
 
@@ -748,9 +750,9 @@ namespace TELRIVEL
             _kmlDocument.InsertAfter(lookAt, _kmlDocument["description", KmlNamespace]);
             AddKml(lookAt, "longitude", KmlNumber(view[1]));
             AddKml(lookAt, "latitude", KmlNumber(view[0]));
-            AddKml(lookAt, "range", KmlNumber(ViewRange(view[0], view[2], view[3])));
-            AddKml(lookAt, "tilt", "0");
             AddKml(lookAt, "heading", "0");
+            AddKml(lookAt, "tilt", "0");
+            AddKml(lookAt, "range", KmlNumber(ViewRange(view[0], view[2], view[3])));
         }
 
         public void WriteKmlFile(string fileName)
@@ -869,18 +871,22 @@ namespace TELRIVEL
                     double x = box[0] + (column + 0.5) * tileWidth, y = box[3] - (row + 0.5) * tileHeight;
                     // SetView fits the larger size across the window: widened so the tile fits both ways.
                     SetViewUTM(x, y, Math.Max(tileWidth, tileHeight * screen.Width / screen.Height), tileHeight, (int)waitSeconds, 0, 0);
-                    // The part of the view that the tile covers.
+                    // The part of the view that the tile covers, in whole pixels of the capture.
                     PointF northWest = ViewPixel(ge.ViewExtents, screen.Size, GridToWGS84(x - tileWidth / 2, y + tileHeight / 2));
                     PointF southEast = ViewPixel(ge.ViewExtents, screen.Size, GridToWGS84(x + tileWidth / 2, y - tileHeight / 2));
-                    RectangleF part = RectangleF.FromLTRB(northWest.X, northWest.Y, southEast.X, southEast.Y);
+                    Rectangle part = Rectangle.Intersect(Rectangle.Round(RectangleF.FromLTRB(northWest.X, northWest.Y, southEast.X, southEast.Y)), new Rectangle(Point.Empty, screen.Size));
                     if (mosaic == null)
                     {
-                        cell = Size.Round(part.Size);
+                        cell = part.Size;
                         mosaic = new Bitmap(cell.Width * tiles, cell.Height * tiles);
                     }
                     using (Bitmap capture = Functions.TakeScreenShot(screen))
                     using (Graphics g = Graphics.FromImage(mosaic))
+                    {
+                        // Nearest pixels only, so the tile's edges blend nothing from outside the capture.
+                        g.InterpolationMode = InterpolationMode.NearestNeighbor;
                         g.DrawImage(capture, new Rectangle(column * cell.Width, row * cell.Height, cell.Width, cell.Height), part, GraphicsUnit.Pixel);
+                    }
                 }
             }
             if (convertToGrayScale != 0)

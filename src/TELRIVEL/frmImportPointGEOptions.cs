@@ -417,7 +417,6 @@ namespace TELRIVEL
       // 
       // btnAccept
       // 
-      this.btnAccept.DialogResult = System.Windows.Forms.DialogResult.Cancel;
       this.btnAccept.Location = new System.Drawing.Point(42, 370);
       this.btnAccept.Name = "btnAccept";
       this.btnAccept.Size = new System.Drawing.Size(71, 26);

@@ -51,7 +51,7 @@ namespace TELRIVEL
             GridItem item = lstGrid.SelectedItem as GridItem;
             if (item == null)
             {
-                MessageBox.Show("Seleccione un sistema de coordenadas.", "Mensaje CivilCAD", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Seleccione un sistema de coordenadas.", "TELRIVEL", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             m_EPSG = (int)item.Row["numId"];

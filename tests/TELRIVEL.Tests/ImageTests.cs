@@ -62,6 +62,16 @@ namespace TELRIVEL.Tests
             AssertColor(29, 29, 29, grey[1]);
         }
 
+        /// <summary>
+        /// Every pixel of the mosaic comes from inside a capture.
+        /// </summary>
+        private static void AssertOpaque(Bitmap image)
+        {
+            for (int x = 0; x < image.Width; x++)
+                for (int y = 0; y < image.Height; y++)
+                    Assert.Equal(255, image.GetPixel(x, y).A);
+        }
+
         [Fact]
         public void GoogleEarthImageOfAGridArea()
         {
@@ -74,10 +84,11 @@ namespace TELRIVEL.Tests
             double[] area = appGE.CE_GetPolygonImage(1, file, 0, "PNG", 10, 1, 500000, 2100000, 501000, 2100600, 1);
             Assert.Equal(new double[] { 499950, 2099970, 501050, 2100630 }, new[] { area[0], area[1], area[2], area[3] });
             Size two;
-            using (Image image = Image.FromFile(file))
+            using (Bitmap image = new Bitmap(file))
             {
                 two = image.Size;
                 Assert.Equal(ImageFormat.Png, image.RawFormat);
+                AssertOpaque(image);
             }
             // One tile of the same area: half the size.
             appGE.CE_GetPolygonImage(0, file, 1, "BMP", 10, 1, 500000, 2100000, 501000, 2100600, 1);
@@ -93,6 +104,8 @@ namespace TELRIVEL.Tests
             // Without a box: Google Earth's current view.
             appGE.SetViewUTM(500500, 2100300, 2000, 2000, 1, 0, 0);
             double[] view = appGE.CE_GetPolygonImage(0, file, 0, "PNG", 0, 0);
+            using (Bitmap image = new Bitmap(file))
+                AssertOpaque(image);
             Assert.Equal(500500, (view[0] + view[2]) / 2, 0);
             Assert.InRange(view[2] - view[0], 1990, 2100);
             File.Delete(file);

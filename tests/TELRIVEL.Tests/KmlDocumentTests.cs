@@ -45,7 +45,7 @@ namespace TELRIVEL.Tests
             appGE.DrawKmlPointGE(new double[] { 501052.4989, 2100827.4817, 0 }, "P2", "Esquina", "punto");
             double[] box = appGE.CE_PMinMaxUTMCoords(500000, 2100827.4518, 501052.4989, 2101933.960);
             appGE.DrawKmlImageGE("captura.png", "Captura", "Imagen", box[0], box[1], box[2], box[3], 200);
-            appGE.SetKmlView(500526, 2101380, 1000, 1000);
+            appGE.SetKmlView(700000, 2200000, 200000, 200000);
 
             XmlDocument doc = Written(appGE);
             Assert.Equal("Proyecto", Node(doc, "/k:kml/k:Document/k:name").InnerText);
@@ -71,8 +71,12 @@ namespace TELRIVEL.Tests
             Assert.Equal("c8ffffff", Node(doc, "//k:GroundOverlay/k:color").InnerText);
             Assert.Equal(19.01, double.Parse(Node(doc, "//k:LatLonBox/k:north").InnerText, Interface._cInfoEnUS), 6);
             Assert.Equal(-99, double.Parse(Node(doc, "//k:LatLonBox/k:west").InnerText, Interface._cInfoEnUS), 6);
-            Assert.Equal(19.005, double.Parse(Node(doc, "/k:kml/k:Document/k:LookAt/k:latitude").InnerText, Interface._cInfoEnUS), 3);
-            Assert.Equal("0", Node(doc, "/k:kml/k:Document/k:LookAt/k:tilt").InnerText);
+            // Centred on the point itself, not on the mean of the corners; children in the schema's order.
+            XmlNode lookAt = Node(doc, "/k:kml/k:Document/k:LookAt");
+            Assert.Equal(new[] { "longitude", "latitude", "heading", "tilt", "range" }, lookAt.ChildNodes.Cast<XmlNode>().Select(n => n.LocalName));
+            Assert.Equal(-97.0896953, double.Parse(lookAt["longitude"].InnerText, Interface._cInfoEnUS), 6);
+            Assert.Equal(19.8859951, double.Parse(lookAt["latitude"].InnerText, Interface._cInfoEnUS), 6);
+            Assert.Equal("0", lookAt["tilt"].InnerText);
         }
 
         [Fact]

@@ -149,20 +149,26 @@ namespace TELRIVEL.Tests
             Assert.EndsWith(" ) )", lisp);
         }
 
-        [Fact]
-        public void ImportWithoutValidPlacemarksSaysSoAndStaysOpen()
+        [Theory]
+        [InlineData("ImportPolygonsFromGEOptions", "frmImportPolygonsFromGEOptions", "No se encontraron polígonos válidos en archivo KML.")]
+        [InlineData("ImportPointsFromGEOptions", "frmImportPointGEOptions", "No se encontraron marcas de posición(puntos) válidos en archivo KML.")]
+        public void ImportWithoutValidPlacemarksSaysSoAndStaysOpen(string member, string form, string start)
         {
             File.WriteAllText(_kmlFile, "<kml><Document/></kml>");
             UseAsMyPlaces();
             string message = null;
-            Ui.When("frmImportPolygonsFromGEOptions", f =>
+            bool stillOpen = false;
+            Ui.When(form, f =>
             {
                 Ui.Get<RadioButton>(f, "rbtnImpDataFromGE").Checked = true;
                 message = Ui.MessageOf(() => Ui.Click(f, "btnAccept"));
+                // A modal dialog whose result is set closes.
+                stillOpen = f.DialogResult == DialogResult.None;
                 Ui.Click(f, "btnCancel");
             });
-            Assert.Equal("", new Interface().ImportPolygonsFromGEOptions(0));
-            Assert.Equal("No se encontraron polígonos válidos en archivo KML.", message);
+            Assert.Equal("", typeof(Interface).GetMethod(member).Invoke(new Interface(), new object[] { 0 }));
+            Assert.StartsWith(start, message);
+            Assert.True(stillOpen);
         }
     }
 }
