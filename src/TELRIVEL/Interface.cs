@@ -872,8 +872,9 @@ namespace TELRIVEL
                     // SetView fits the larger size across the window: widened so the tile fits both ways.
                     SetViewUTM(x, y, Math.Max(tileWidth, tileHeight * screen.Width / screen.Height), tileHeight, (int)waitSeconds, 0, 0);
                     // The part of the view that the tile covers, in whole pixels of the capture.
-                    PointF northWest = ViewPixel(ge.ViewExtents, screen.Size, GridToWGS84(x - tileWidth / 2, y + tileHeight / 2));
-                    PointF southEast = ViewPixel(ge.ViewExtents, screen.Size, GridToWGS84(x + tileWidth / 2, y - tileHeight / 2));
+                    ViewExtentsGE view = ge.ViewExtents;
+                    PointF northWest = ViewPixel(view, screen.Size, GridToWGS84(x - tileWidth / 2, y + tileHeight / 2));
+                    PointF southEast = ViewPixel(view, screen.Size, GridToWGS84(x + tileWidth / 2, y - tileHeight / 2));
                     Rectangle part = Rectangle.Intersect(Rectangle.Round(RectangleF.FromLTRB(northWest.X, northWest.Y, southEast.X, southEast.Y)), new Rectangle(Point.Empty, screen.Size));
                     if (mosaic == null)
                     {

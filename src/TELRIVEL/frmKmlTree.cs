@@ -201,13 +201,13 @@ namespace TELRIVEL
         }
 
         /// <summary>
-        /// The Style of a placemark: inline, or the one its styleUrl names, through the normal
-        /// pair of a StyleMap.
+        /// The Style of a placemark or of a StyleMap's pair: inline, or the one its styleUrl names,
+        /// through the normal pair of a StyleMap.
         /// </summary>
-        private XmlElement StyleOf(XmlElement placemark)
+        private XmlElement StyleOf(XmlElement element)
         {
-            XmlElement style = Child(placemark, "Style");
-            return style != null ? style : FindStyle(ChildText(placemark, "styleUrl"));
+            XmlElement style = Child(element, "Style");
+            return style != null ? style : FindStyle(ChildText(element, "styleUrl"));
         }
 
         private XmlElement FindStyle(string url)
@@ -226,10 +226,7 @@ namespace TELRIVEL
                 foreach (XmlNode pair in element.ChildNodes)
                 {
                     if (pair is XmlElement && ChildText((XmlElement)pair, "key") == "normal")
-                    {
-                        XmlElement style = Child((XmlElement)pair, "Style");
-                        return style != null ? style : FindStyle(ChildText((XmlElement)pair, "styleUrl"));
-                    }
+                        return StyleOf((XmlElement)pair);
                 }
             }
             return null;
