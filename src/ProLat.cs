@@ -62,13 +62,13 @@ public static extern int EllipsoidInverse2(double a, double rf, [In, Out] double
 
 // ASCII
 [DllImport("prolat.dll", EntryPoint = "ProLatGetDMS")]
-public static extern int GetDMS(string sData, [In, Out] double[] v1, [In, Out] double[] v2, [In, Out] double[] v3, int iNSpace, [In, Out] int iNFound, StringBuilder sErrMsg, int iMsgSize, int iOrder);
+public static extern int GetDMS(string sData, [In, Out] double[] v1, [In, Out] double[] v2, [In, Out] double[] v3, int iNSpace, ref int iNFound, StringBuilder sErrMsg, int iMsgSize, int iOrder);
 [DllImport("prolat.dll", EntryPoint = "ProLatGetDMSSingle")]
-public static extern int GetDMSSingle(string sData, [In, Out] double[] v1, [In, Out] int[] piHeading, int iNSpace, [In, Out] int iNFound, StringBuilder sErrMsg, int iMsgSize);
+public static extern int GetDMSSingle(string sData, [In, Out] double[] v1, [In, Out] int[] piHeading, int iNSpace, ref int iNFound, StringBuilder sErrMsg, int iMsgSize);
 [DllImport("prolat.dll", EntryPoint = "ProLatGetLat")]
-public static extern int GetLat(string sPoint, [In, Out] double Lat);
+public static extern int GetLat(string sPoint, ref double Lat);
 [DllImport("prolat.dll", EntryPoint = "ProLatGetLon")]
-public static extern int GetLon(string sPoint, [In, Out] double Lon);
+public static extern int GetLon(string sPoint, ref double Lon);
 [DllImport("prolat.dll", EntryPoint = "ProLatDMSFormat")]
 public static extern int DMSFormat(string sFormat, [In, Out] double[] X, [In, Out] double[] Y, [In, Out] double[] Z, int iN, StringBuilder sOut, int iOutSpace);
 [DllImport("prolat.dll", EntryPoint = "ProLatDMSFormatParse")]
