@@ -58,12 +58,13 @@ namespace TELRIVEL
             else
                 ValidNumber = true;
 
-            // Enter runs the same checks as leaving the field; the event is raised before the text
-            // is reformatted, so handlers see the raw text.
+            // Enter runs the same checks as leaving the field; the event is raised once the value
+            // is stored and before the text is reformatted, so handlers see the new value and the
+            // raw text.
             if (e.KeyChar == (char)13 && this.Validate())
             {
-                OnEnterKeyPressed(this, new EventArgs());
                 _decimalValue = decimal.Parse(this.Text,Interface._cInfoEnUS);
+                OnEnterKeyPressed(this, new EventArgs());
                 this.Text = _decimalValue.ToString(_format, Interface._cInfoEnUS);
                 _enterClickEvent = true;
             }
@@ -130,27 +131,29 @@ namespace TELRIVEL
         public bool Validate()
         {
             bool bIsValid = true;
+            decimal value;
 
             // Checks run in this order, so only the first failure is shown: not numeric, zero,
-            // negative, then outside MinValue..MaxValue.
+            // negative, then outside MinValue..MaxValue, which a number beyond the decimal range
+            // also is.
             if (!IsNumeric(this.Text))
             {
                 MessageBox.Show("Por favor ingrese un valor numérico o fraccional.", "Valor inválido", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 bIsValid = false;
             }
             else if (!AllowZero &&
-                     double.Parse(this.Text, Interface._cInfoEnUS) == 0)
+                     double.Parse(this.Text, NumberStyles.Number, Interface._cInfoEnUS) == 0)
             {
                 MessageBox.Show("Por favor ingrese un valor numérico o fraccional mayor a cero", "Valor inválido", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 bIsValid = false;
             }
-            else if (!AllowNegative && double.Parse(this.Text, Interface._cInfoEnUS) < 0)
+            else if (!AllowNegative && double.Parse(this.Text, NumberStyles.Number, Interface._cInfoEnUS) < 0)
             {
                 MessageBox.Show("Por favor ingrese un valor numérico o fraccional positivo.", "Valor inválido", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 bIsValid = false;
             }
-            else if (!((decimal.Parse(this.Text,Interface._cInfoEnUS) >= _minValue) &&
-                      (decimal.Parse(this.Text, Interface._cInfoEnUS) <= _maxValue)))
+            else if (!(decimal.TryParse(this.Text, NumberStyles.Number, Interface._cInfoEnUS, out value) &&
+                      (value >= _minValue) && (value <= _maxValue)))
             {
                 MessageBox.Show("Por favor ingrese un valor numérico mayor o igual a " + _minValue.ToString() + " y menor o igual a " + _maxValue.ToString() + ".", "Valor inválido", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 bIsValid = false;

@@ -5,8 +5,7 @@ using System.Drawing;
 namespace TELRIVEL
 {
     /// <summary>
-    /// Mutable 2D point. Equality compares coordinates, but the hash code still comes from the
-    /// reference, so equal points may land in different hash buckets.
+    /// Mutable 2D point. Equality compares coordinates, and so does the hash code.
     /// </summary>
     public class CPointXY
     {
@@ -75,22 +74,25 @@ namespace TELRIVEL
         }
 
         /// <summary>
-        /// Both operands are dereferenced, so comparing against null with == or != throws instead
-        /// of returning false.
+        /// A point is never equal to null, and two nulls are equal.
         /// </summary>
         public static bool operator ==(CPointXY pt1, CPointXY pt2)
         {
+            if (ReferenceEquals(pt1, null) || ReferenceEquals(pt2, null))
+                return ReferenceEquals(pt1, pt2);
             return pt1.X == pt2.X && pt1.Y == pt2.Y;
         }
 
         public static bool operator !=(CPointXY pt1, CPointXY pt2)
         {
+            if (ReferenceEquals(pt1, null) || ReferenceEquals(pt2, null))
+                return !ReferenceEquals(pt1, pt2);
             return pt1.X != pt2.X || pt1.Y != pt2.Y;
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return X.GetHashCode() ^ Y.GetHashCode();
         }
 
         public override bool Equals(object obj)
@@ -283,12 +285,12 @@ namespace TELRIVEL
         }
 
         /// <summary>
-        /// The copy clones every vertex but not the colour index, which stays 0 here while Color
-        /// keeps the copied value.
+        /// The copy clones every vertex, the colour and its index.
         /// </summary>
         public CPolygonXY(CPolygonXY pol)
         {
             m_color = pol.Color;
+            m_colorIndex = pol.ColorIndex;
             m_lstVertex = new List<CPointXY>();
             foreach(CPointXY pt in pol.m_lstVertex)
             {

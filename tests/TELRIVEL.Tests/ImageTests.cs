@@ -114,5 +114,13 @@ namespace TELRIVEL.Tests
             double[] box = appGE.CE_PMinMaxUTMCoords(500000, 2100827.4518, 501052.4989, 2101933.960);
             Assert.Equal(new[] { 19.01, 19, -98.99, -99 }, new[] { System.Math.Round(box[0], 5), System.Math.Round(box[1], 5), System.Math.Round(box[2], 5), System.Math.Round(box[3], 5) });
         }
+
+        [Fact]
+        public void APointComparedWithNullIsNotEqual()
+        {
+            CPointXY point = new CPointXY(500000, 2100827);
+            Assert.False(point == null);
+            Assert.True(point != null);
+        }
     }
 }

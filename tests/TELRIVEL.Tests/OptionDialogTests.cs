@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -120,6 +121,21 @@ namespace TELRIVEL.Tests
             Assert.Equal(DialogResult.Cancel, form.ShowDialog());
             Assert.Equal("Seleccione un sistema de coordenadas.", message);
             Assert.True(stillOpen);
+        }
+
+        [Fact]
+        public void NumericBoxHandsOnTheTypedValueAndReadsATrailingSign()
+        {
+            NumericTextBox box = new NumericTextBox();
+            decimal seen = 0;
+            box.EnterKeyPressed += delegate { seen = box.DecimalValue; };
+            box.Text = "2.5";
+            typeof(NumericTextBox).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+            Assert.Equal(2.5m, seen);
+
+            box.AllowZero = false;
+            box.Text = "5-";
+            Assert.True(box.Validate());
         }
 
         [Theory]
