@@ -103,6 +103,7 @@ namespace TELRIVEL
 			{
 				numUTMZone.Value=dlg._utmZone;
 			}
+			dlg.Dispose();
 	
 		}
 
@@ -206,10 +207,9 @@ namespace TELRIVEL
 			LispString=LispString+" " +((int)numUTMZone.Value).ToString();
 			LispString=LispString+((rbtnNorthHem.Checked==true) ? " 0" : " 1");
 			LispString=LispString+((rbtnUnitsMeters.Checked==true) ? " 0" : " 1");
-			// The offsets use the current culture's ToString, so under a comma-decimal culture the
-			// list holds "1,5". RestoreSettings parses the saved offsets with an en-US culture.
-			LispString=LispString+ " " +ntxbOffsetX.DoubleValue.ToString();
-			LispString=LispString+ " " +ntxbOffsetY.DoubleValue.ToString();
+			// The offsets are written en-US, so the list holds "1.5" whatever the user's culture.
+			LispString=LispString+ " " +ntxbOffsetX.DoubleValue.ToString(Interface._cInfoEnUS);
+			LispString=LispString+ " " +ntxbOffsetY.DoubleValue.ToString(Interface._cInfoEnUS);
 			LispString=LispString+" " +this.m_EPSG.ToString();
 			LispString=LispString+")";
 
@@ -419,6 +419,7 @@ namespace TELRIVEL
 				this.m_countryName=dlg.m_countryName;
 				SetGridInfo();
 			}
+			dlg.Dispose();
 	
 		}
 

@@ -110,6 +110,7 @@ namespace TELRIVEL
                 // label.
                 numUTMZone.Value = frm._utmZone;
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -122,7 +123,7 @@ namespace TELRIVEL
         {
             _lispString = "(";
 
-            _lispString = _lispString + numIconScale.Value.ToString() + " ";
+            _lispString = _lispString + numIconScale.Value.ToString(Interface._cInfoEnUS) + " ";
 
             if (rbtnIconColorByLayer.Checked == true)
                 _lispString += "0 ";
@@ -135,7 +136,7 @@ namespace TELRIVEL
             // truncates, so 100 gives 255 and 50 gives 127 (127.5 truncated).
             _lispString = _lispString + "(" + pboxIconColor.BackColor.R.ToString() + " " + pboxIconColor.BackColor.G.ToString() + " " + pboxIconColor.BackColor.B.ToString() + " " + ((byte)(numIconOpacity.Value / 100 * 255)).ToString() + ") ";
 
-            _lispString = _lispString + numTagScale.Value.ToString() + " ";
+            _lispString = _lispString + numTagScale.Value.ToString(Interface._cInfoEnUS) + " ";
 
             // The tag has no by-object option, so only codes 0 and 2 appear here. Code 1 is never
             // emitted for the tag.
@@ -152,7 +153,9 @@ namespace TELRIVEL
             else
                 _lispString += "0 ";
 
-            _lispString = _lispString + "\"" + txbDescription.Text + "\" ";
+            // Backslashes are escaped before quotes, so a quote typed by the user cannot end the
+            // string early.
+            _lispString = _lispString + "\"" + txbDescription.Text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\" ";
 
             // The zone control is limited to 1–60, so this is always a whole number in that range.
             _lispString = _lispString + Convert.ToInt32(numUTMZone.Value).ToString() + " ";
@@ -169,7 +172,7 @@ namespace TELRIVEL
             else
                 _lispString += "1 ";
 
-            _lispString = _lispString + "\"" + txbName.Text + "\" ";
+            _lispString = _lispString + "\"" + txbName.Text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\" ";
 
             // This flag is inverted compared with the show-tag flag above. A checked box emits 0
             // and an unchecked box emits 1.
@@ -181,9 +184,9 @@ namespace TELRIVEL
             // When no grid has been restored or selected, this is 0.
             _lispString = _lispString + m_EPSG.ToString() + " ";
 
-            _lispString = _lispString + ntxbOffsetX.DoubleValue.ToString() + " ";
+            _lispString = _lispString + ntxbOffsetX.DoubleValue.ToString(Interface._cInfoEnUS) + " ";
 
-            _lispString = _lispString + ntxOffsetY.DoubleValue.ToString();
+            _lispString = _lispString + ntxOffsetY.DoubleValue.ToString(Interface._cInfoEnUS);
 
             _lispString += ")";
         }
@@ -337,6 +340,7 @@ namespace TELRIVEL
 
                 SetGridInfo();
             }
+            dlg.Dispose();
         }
 
         private void rbtnNorthHem_CheckedChanged(object sender, EventArgs e)

@@ -115,6 +115,7 @@ namespace TELRIVEL
             // updates the EPSG and label.
             if (f.ShowDialog() == DialogResult.OK)
                 this.numUTMZone.Value = (decimal)f._utmZone;
+            f.Dispose();
         }
 
         /// <summary>
@@ -209,14 +210,14 @@ namespace TELRIVEL
             _lispString += ((int)this.numUTMZone.Value).ToString() + " ";
             _lispString += rbtnNorthHem.Checked ? "0 " : "1 ";
             _lispString += rbtnUnitsMeters.Checked ? "0 " : "1 ";
-            // These numbers use the current culture's ToString, so the decimal separator follows
-            // the user's regional settings, while RestoreSettings parses with _cInfoEnUS.
-            _lispString += this.numDeflectionAngle.Value.ToString() + " ";
-            _lispString += this.ntxbOffsetX.DoubleValue.ToString() + " ";
-            _lispString += this.ntxOffsetY.DoubleValue.ToString() + " ";
+            // These numbers are written en-US, so the decimal separator is '.' whatever the user's
+            // regional settings.
+            _lispString += this.numDeflectionAngle.Value.ToString(Interface._cInfoEnUS) + " ";
+            _lispString += this.ntxbOffsetX.DoubleValue.ToString(Interface._cInfoEnUS) + " ";
+            _lispString += this.ntxOffsetY.DoubleValue.ToString(Interface._cInfoEnUS) + " ";
             _lispString += this.m_EPSG.ToString() + " ";
-            _lispString += this.numLineWidth.Value.ToString() + " ";
-            _lispString += this.ntxbMaxSegLength.DoubleValue.ToString() + " ";
+            _lispString += this.numLineWidth.Value.ToString(Interface._cInfoEnUS) + " ";
+            _lispString += this.ntxbMaxSegLength.DoubleValue.ToString(Interface._cInfoEnUS) + " ";
             _lispString += "\"" + EscapeLisp(this.txbName.Text) + "\" ";
             // The lines and arcs flags are sent only while open polylines are selected, because
             // the group's Enabled state follows chkOpenPolygon. Their checked state is still saved
@@ -411,6 +412,7 @@ namespace TELRIVEL
                 this.m_countryName = f.m_countryName;
                 SetGridInfo();
             }
+            f.Dispose();
         }
 
         /// <summary>

@@ -94,24 +94,26 @@ namespace TELRIVEL
 
             if (rbtnSaveImage.Checked)
             {
-                SaveFileDialog sfd = new SaveFileDialog();
-                sfd.Title = "Guardar archivo de imagen";
-                sfd.FileName = "";
-
-                if (cboImageFormat.Text == "BMP")
-                    sfd.Filter = "Archivo BMP|*.bmp";
-                else if (cboImageFormat.Text == "JPEG")
-                    sfd.Filter = "Archivo JPEG|*.jpeg";
-                else
-                    sfd.Filter = "Archivo TIFF|*.tiff";
-
-                sfd.FilterIndex = 1;
-                if (sfd.ShowDialog() == DialogResult.OK)
+                using (SaveFileDialog sfd = new SaveFileDialog())
                 {
-                    filename = sfd.FileName;
+                    sfd.Title = "Guardar archivo de imagen";
+                    sfd.FileName = "";
+
+                    if (cboImageFormat.Text == "BMP")
+                        sfd.Filter = "Archivo BMP|*.bmp";
+                    else if (cboImageFormat.Text == "JPEG")
+                        sfd.Filter = "Archivo JPEG|*.jpeg";
+                    else
+                        sfd.Filter = "Archivo TIFF|*.tiff";
+
+                    sfd.FilterIndex = 1;
+                    if (sfd.ShowDialog() == DialogResult.OK)
+                    {
+                        filename = sfd.FileName;
+                    }
+                    else
+                        return;
                 }
-                else
-                    return;
             }
 
             LispString = "(";
@@ -124,11 +126,10 @@ namespace TELRIVEL
             LispString = LispString + " \"" + cboImageFormat.Text + "\"";
 
             LispString = LispString + (chkClipImage.Checked ? " 1" : " 0");
-            // Numbers use the current culture's ToString, while RestoreSettings parses them as
-            // en-US; a culture with a comma decimal separator would put a comma into the script
-            // list.
-            LispString = LispString + " " + ntxbMaxSegLength.DoubleValue.ToString();
-            LispString = LispString + " " + numDeflectionAngle.Value.ToString();
+            // Numbers are written en-US, so a culture with a comma decimal separator puts no comma
+            // into the script list.
+            LispString = LispString + " " + ntxbMaxSegLength.DoubleValue.ToString(Interface._cInfoEnUS);
+            LispString = LispString + " " + numDeflectionAngle.Value.ToString(Interface._cInfoEnUS);
 
             LispString = LispString + " " + ((int)numUTMZone.Value).ToString();
             LispString = LispString + " " + m_EPSG.ToString();
@@ -150,7 +151,7 @@ namespace TELRIVEL
             // of the items added in the Load handler is part of the script contract.
             LispString = LispString + " " + cboImageRes.SelectedIndex.ToString();
 
-            LispString = LispString + " " + numMargin.Value.ToString();
+            LispString = LispString + " " + numMargin.Value.ToString(Interface._cInfoEnUS);
 
             LispString = LispString + ")";
 
@@ -179,6 +180,7 @@ namespace TELRIVEL
             {
                 numUTMZone.Value = f._utmZone;
             }
+            f.Dispose();
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
@@ -356,6 +358,7 @@ namespace TELRIVEL
 
                 SetGridInfo();
             }
+            f.Dispose();
         }
 
         #endregion

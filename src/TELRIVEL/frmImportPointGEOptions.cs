@@ -167,6 +167,7 @@ namespace TELRIVEL
           frm.Close();
         }
       }
+      frm.Dispose();
     }
 
     private void bthHelp_Click(object sender, System.EventArgs e)
@@ -241,6 +242,7 @@ namespace TELRIVEL
         lblGrid.Text =  m_countryName + ", " + m_gridName;
         SetGridInfo();
       }
+      frm.Dispose();
     }
     private void frmImportPointGEOptions_Load(object sender, System.EventArgs e)
     {
@@ -314,6 +316,7 @@ namespace TELRIVEL
         // Assigning Value raises ValueChanged, which updates the grid name, EPSG and label.
         numUTMZone.Value = (decimal)frm._utmZone;
       }
+      frm.Dispose();
     }
 
     /// <summary>

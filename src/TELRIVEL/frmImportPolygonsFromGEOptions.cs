@@ -77,7 +77,7 @@ namespace TELRIVEL {
                 MessageBox.Show("Seleccione tipo de polígono a importar (cerrado y/o abierto)", "Mensaje CivilCAD", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (chkOpenPolygon.Checked && !chkFillPolygon.Checked && !chkDrawOutline.Checked)
+            if (chkClosedPolygon.Checked && !chkFillPolygon.Checked && !chkDrawOutline.Checked)
             {
                 MessageBox.Show("Seleccione opción dibujar línea de contorno y/o rellenar polígono cerrado.", "Mensaje CivilCAD", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -155,6 +155,7 @@ namespace TELRIVEL {
                     fd1.Close();
                 }
             }
+            fd1.Dispose();
         }
 
         /// <summary>
@@ -256,6 +257,7 @@ namespace TELRIVEL {
                 lblGrid.Text = m_countryName + ", " + m_gridName;
                 SetGridInfo();
             }
+            fd.Dispose();
         }
 
         private void frmImportPolygonsFromGEOptions_Load(object sender, System.EventArgs e) {
@@ -323,6 +325,7 @@ namespace TELRIVEL {
                 // m_EPSG. The range is 1–60, set in the designer.
                 numUTMZone.Value = fd._utmZone;
             }
+            fd.Dispose();
         }
 
         protected override void Dispose(bool disposing) {

@@ -76,6 +76,7 @@ namespace TELRIVEL
 				// The zone must lie in 1–60. A value outside the control's range throws.
 				this.numUTMZone.Value = (decimal)utmCalc._utmZone;
 			}
+			utmCalc.Dispose();
 		}
 
 		private void btnAccept_Click(object sender, System.EventArgs e)
@@ -102,13 +103,13 @@ namespace TELRIVEL
 			_lispString = _lispString + (this.rbtnNorthHem.Checked ? "0 " : "1 ");
 			_lispString = _lispString + (this.rbtnUnitsMeters.Checked ? "0 " : "1 ");
 			_lispString = _lispString + (this.chkShowGERegion.Checked ? "1 " : "0 ");
-			_lispString = _lispString + this.ntxbElevationOffset.DoubleValue.ToString() + " ";
+			_lispString = _lispString + this.ntxbElevationOffset.DoubleValue.ToString(Interface._cInfoEnUS) + " ";
 			// Gridlines are sent as 1 only while the checkbox is enabled, which requires show
 			// region to be checked. The saved setting keeps the raw checked state.
 			_lispString = _lispString + ((this.chkShowGridlines.Checked && this.chkShowGridlines.Enabled) ? "1 " : "0 ");
 			_lispString = _lispString + (this.rbtnTerrainMesh.Checked ? "1 " : "0 ");
-			_lispString = _lispString + this.ntxbMaxSegLength.DoubleValue.ToString() + " ";
-			_lispString = _lispString + this.numDeflectionAngle.Value.ToString();
+			_lispString = _lispString + this.ntxbMaxSegLength.DoubleValue.ToString(Interface._cInfoEnUS) + " ";
+			_lispString = _lispString + this.numDeflectionAngle.Value.ToString(Interface._cInfoEnUS);
 			_lispString = _lispString + ")";
 		}
 
@@ -237,6 +238,7 @@ namespace TELRIVEL
 				this.lblGrid.Text = m_countryName + ", " + m_gridName;
 				SetGridInfo();
 			}
+			frmSelGrid.Dispose();
 		}
 
 		private void rbtnNorthHem_CheckedChanged(object sender, System.EventArgs e)

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,6 +35,29 @@ namespace TELRIVEL.Tests
 
             Ui.When(form, f => Ui.Click(f, "btnCancel"));
             Assert.Equal("", Call(member));
+        }
+
+        [Theory]
+        [InlineData("ExportPolygonsToGEOptions", "frmExportPolygonsToGEOptions", "ntxbMaxSegLength")]
+        [InlineData("ExportPointToGEOptions", "frmExportPointGEOptions", "ntxbOffsetX")]
+        [InlineData("ExportImageToGEOptions", "frmExportImageGEOptions", "ntxbOffsetX")]
+        [InlineData("ImportImageFromGEOptions", "frmImportImageGEOptions", "ntxbMaxSegLength")]
+        [InlineData("ImportPolygonMeshFromGEOptions", "frmPolygonSurfaceOptions", "ntxbElevationOffset")]
+        public void ListsWriteADecimalPointWhateverTheCulture(string member, string form, string box)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Ui.When(form, f => { Ui.Get<NumericTextBox>(f, box).DoubleValue = 1.5; Ui.Click(f, "btnAccept"); });
+                string lisp = Call(member);
+                Assert.Contains(" 1.5", lisp);
+                Assert.DoesNotContain(",", lisp);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
