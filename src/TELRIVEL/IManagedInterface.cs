@@ -62,7 +62,7 @@ namespace TELRIVEL
     /// code does not fix its layout.
     /// </summary>
     [DispId(13)]
-    void DrawKmlLineGE(object coordinates, string polygonName, string styleNamestring);
+    void DrawKmlLineGE(object coordinates, string polygonName, string styleName);
 
     [DispId(14)]
     void DrawKmlPolygonGE(object coordinates, string polygonName, string styleName );

@@ -696,9 +696,9 @@ namespace TELRIVEL
             AddKml(geometry, "coordinates", string.Join(" ", points.ToArray()));
         }
 
-        public void DrawKmlLineGE(object coordinates, string polygonName, string styleNamestring)
+        public void DrawKmlLineGE(object coordinates, string polygonName, string styleName)
         {
-            AddKmlGeometry(AddKmlPlacemark(polygonName, null, styleNamestring), "LineString", KmlCoordinates(coordinates));
+            AddKmlGeometry(AddKmlPlacemark(polygonName, null, styleName), "LineString", KmlCoordinates(coordinates));
         }
 
         /// <summary>

@@ -34,14 +34,14 @@ namespace TELRIVEL
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            string pointer = e.KeyChar.ToString();
+            string key = e.KeyChar.ToString();
 
             // A keypress is let through if it is the decimal separator with decimals allowed, the
             // minus sign with negatives allowed, a digit or a control key; anything else is
             // swallowed.
-            if (pointer != _decimalSeparator || DecimalPlaces == 0)
+            if (key != _decimalSeparator || DecimalPlaces == 0)
             {
-                if (!(AllowNegative && pointer == _negativeSign))
+                if (!(AllowNegative && key == _negativeSign))
                 {
                     // If not control char or numeric char, discard the keypress.
                     if (!(Char.IsControl(e.KeyChar)) && !(Char.IsDigit(e.KeyChar)))

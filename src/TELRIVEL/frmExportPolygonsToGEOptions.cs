@@ -39,7 +39,7 @@ namespace TELRIVEL
         private System.Windows.Forms.PictureBox pboxLineColor;
         private System.Windows.Forms.RadioButton rbtnLineDefineColor;
         private System.Windows.Forms.RadioButton rbtnLineColorByObject;
-        private System.Windows.Forms.RadioButton rbntLineColorByLayer;
+        private System.Windows.Forms.RadioButton rbtnLineColorByLayer;
         private System.Windows.Forms.CheckBox chkDrawOutline;
         private System.Windows.Forms.PictureBox pboxFillColor;
         private System.Windows.Forms.GroupBox grpHemisphere;
@@ -175,7 +175,7 @@ namespace TELRIVEL
             
             // Colour source code: 0 by layer, 1 by object, 2 for the colour defined in the picture
             // box. The last branch also covers the case where no radio button is checked.
-            if (rbntLineColorByLayer.Checked)
+            if (rbtnLineColorByLayer.Checked)
                 _lispString += "0 ";
             else if (rbtnLineColorByObject.Checked)
                 _lispString += "1 ";
@@ -462,7 +462,7 @@ namespace TELRIVEL
             this.pboxLineColor = new System.Windows.Forms.PictureBox();
             this.rbtnLineDefineColor = new System.Windows.Forms.RadioButton();
             this.rbtnLineColorByObject = new System.Windows.Forms.RadioButton();
-            this.rbntLineColorByLayer = new System.Windows.Forms.RadioButton();
+            this.rbtnLineColorByLayer = new System.Windows.Forms.RadioButton();
             this.chkDrawOutline = new System.Windows.Forms.CheckBox();
             this.grpExportPoly = new System.Windows.Forms.GroupBox();
             this.chkOpenPolygon = new System.Windows.Forms.CheckBox();
@@ -632,7 +632,7 @@ namespace TELRIVEL
             this.grpOutlineColor.Controls.Add(this.pboxLineColor);
             this.grpOutlineColor.Controls.Add(this.rbtnLineDefineColor);
             this.grpOutlineColor.Controls.Add(this.rbtnLineColorByObject);
-            this.grpOutlineColor.Controls.Add(this.rbntLineColorByLayer);
+            this.grpOutlineColor.Controls.Add(this.rbtnLineColorByLayer);
             this.grpOutlineColor.Location = new System.Drawing.Point(4, 38);
             this.grpOutlineColor.Name = "grpOutlineColor";
             this.grpOutlineColor.Size = new System.Drawing.Size(272, 110);
@@ -708,15 +708,15 @@ namespace TELRIVEL
             this.rbtnLineColorByObject.Text = "Usar color de objeto";
             this.rbtnLineColorByObject.UseVisualStyleBackColor = true;
             // 
-            // rbntLineColorByLayer
+            // rbtnLineColorByLayer
             // 
-            this.rbntLineColorByLayer.AutoSize = true;
-            this.rbntLineColorByLayer.Location = new System.Drawing.Point(63, 35);
-            this.rbntLineColorByLayer.Name = "rbntLineColorByLayer";
-            this.rbntLineColorByLayer.Size = new System.Drawing.Size(111, 17);
-            this.rbntLineColorByLayer.TabIndex = 0;
-            this.rbntLineColorByLayer.Text = "Usar color vigente";
-            this.rbntLineColorByLayer.UseVisualStyleBackColor = true;
+            this.rbtnLineColorByLayer.AutoSize = true;
+            this.rbtnLineColorByLayer.Location = new System.Drawing.Point(63, 35);
+            this.rbtnLineColorByLayer.Name = "rbtnLineColorByLayer";
+            this.rbtnLineColorByLayer.Size = new System.Drawing.Size(111, 17);
+            this.rbtnLineColorByLayer.TabIndex = 0;
+            this.rbtnLineColorByLayer.Text = "Usar color vigente";
+            this.rbtnLineColorByLayer.UseVisualStyleBackColor = true;
             // 
             // chkDrawOutline
             // 

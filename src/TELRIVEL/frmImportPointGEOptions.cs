@@ -24,7 +24,7 @@ namespace TELRIVEL
     private System.Windows.Forms.RadioButton rbtnElevZero;
     private System.Windows.Forms.RadioButton rbtnElevAbs;
     private System.Windows.Forms.RadioButton rbtnElevTerrain;
-    private System.Windows.Forms.Button bthHelp;
+    private System.Windows.Forms.Button btnHelp;
     private System.Windows.Forms.GroupBox groupBox2;
     private System.Windows.Forms.CheckBox chkAnnotPtDesc;
     private System.Windows.Forms.CheckBox chkAnnotPtNum;
@@ -170,7 +170,7 @@ namespace TELRIVEL
       frm.Dispose();
     }
 
-    private void bthHelp_Click(object sender, System.EventArgs e)
+    private void btnHelp_Click(object sender, System.EventArgs e)
     {
       // This opens help topic 3070 in the shared help provider's namespace.
       Help.ShowHelp(this, Functions.helpProv.HelpNamespace, HelpNavigator.TopicId, "3070");		
@@ -350,7 +350,7 @@ namespace TELRIVEL
       this.rbtnElevZero = new System.Windows.Forms.RadioButton();
       this.rbtnElevAbs = new System.Windows.Forms.RadioButton();
       this.rbtnElevTerrain = new System.Windows.Forms.RadioButton();
-      this.bthHelp = new System.Windows.Forms.Button();
+      this.btnHelp = new System.Windows.Forms.Button();
       this.groupBox2 = new System.Windows.Forms.GroupBox();
       this.chkAnnotPtDesc = new System.Windows.Forms.CheckBox();
       this.chkAnnotPtNum = new System.Windows.Forms.CheckBox();
@@ -482,15 +482,15 @@ namespace TELRIVEL
       this.rbtnElevTerrain.Text = "Proyectada al terreno";
       this.rbtnElevTerrain.UseVisualStyleBackColor = true;
       // 
-      // bthHelp
+      // btnHelp
       // 
-      this.bthHelp.Location = new System.Drawing.Point(218, 370);
-      this.bthHelp.Name = "bthHelp";
-      this.bthHelp.Size = new System.Drawing.Size(71, 26);
-      this.bthHelp.TabIndex = 36;
-      this.bthHelp.Text = "Ayuda";
-      this.bthHelp.UseVisualStyleBackColor = true;
-      this.bthHelp.Click += new System.EventHandler(this.bthHelp_Click);
+      this.btnHelp.Location = new System.Drawing.Point(218, 370);
+      this.btnHelp.Name = "btnHelp";
+      this.btnHelp.Size = new System.Drawing.Size(71, 26);
+      this.btnHelp.TabIndex = 36;
+      this.btnHelp.Text = "Ayuda";
+      this.btnHelp.UseVisualStyleBackColor = true;
+      this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
       // 
       // groupBox2
       // 
@@ -749,7 +749,7 @@ namespace TELRIVEL
       this.CancelButton = this.btnCancel;
       this.ClientSize = new System.Drawing.Size(333, 408);
       this.Controls.Add(this.tabControl1);
-      this.Controls.Add(this.bthHelp);
+      this.Controls.Add(this.btnHelp);
       this.Controls.Add(this.btnCancel);
       this.Controls.Add(this.btnAccept);
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

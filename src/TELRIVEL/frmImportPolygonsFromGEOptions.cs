@@ -114,7 +114,7 @@ namespace TELRIVEL {
 
             // Vertex elevation is passed only while the checkbox is enabled, which is only while
             // 3D polyline is selected.
-            frmKmlTree fd1 = new frmKmlTree(kmlFileName, chkClosedPolygon.Checked, chkOpenPolygon.Checked, false, chkbVtxElevation.Checked && chkbVtxElevation.Enabled, false, _appGE, m_EPSG );
+            frmKmlTree frmTree = new frmKmlTree(kmlFileName, chkClosedPolygon.Checked, chkOpenPolygon.Checked, false, chkbVtxElevation.Checked && chkbVtxElevation.Enabled, false, _appGE, m_EPSG );
 
             string title;
             if (chkOpenPolygon.Checked && chkClosedPolygon.Checked) {
@@ -126,20 +126,20 @@ namespace TELRIVEL {
                     title = "Seleccione polígonos abiertos.";
                 }
             }
-            fd1.FormTitle = title;
+            frmTree.FormTitle = title;
 
-            fd1.ShowDialog();
+            frmTree.ShowDialog();
             // ValidNodesFound is checked before DialogResult. If the tree closes without OK but
             // had valid nodes, this dialog stays open with no message.
-            if (fd1.ValidNodesFound == true) {
-                if (fd1.DialogResult == DialogResult.OK) {
+            if (frmTree.ValidNodesFound == true) {
+                if (frmTree.DialogResult == DialogResult.OK) {
                     // With only open polygons chosen, grpFill is disabled, so the outline is the
                     // only way they get drawn. It is forced on before the Lisp string is built,
                     // which is why this runs before SetLispString.
                     if ( chkOpenPolygon.Checked && chkClosedPolygon.Checked == false && chkDrawOutline.Checked == false) {
                         chkDrawOutline.Checked = true;
                     }
-                    SetLispString(fd1);
+                    SetLispString(frmTree);
                     // Settings are saved only after an accepted selection in the tree. Cancelling
                     // anywhere keeps the previous file.
                     SaveSettings();
@@ -151,11 +151,11 @@ namespace TELRIVEL {
 
                 // The tree form may already be disposed after ShowDialog, so Close is only called
                 // when it is not.
-                if (fd1.IsDisposed == false) {
-                    fd1.Close();
+                if (frmTree.IsDisposed == false) {
+                    frmTree.Close();
                 }
             }
-            fd1.Dispose();
+            frmTree.Dispose();
         }
 
         /// <summary>

@@ -113,7 +113,7 @@ namespace TELRIVEL
 			_lispString = _lispString + ")";
 		}
 
-		private void numericTextBox2_TextChanged(object sender, System.EventArgs e)
+		private void ntxbElevationOffset_TextChanged(object sender, System.EventArgs e)
 		{
 		
 		}
@@ -539,7 +539,7 @@ namespace TELRIVEL
 			this.ntxbElevationOffset.TabIndex = 35;
 			this.ntxbElevationOffset.Text = "0.0000";
 			this.ntxbElevationOffset.ValidNumber = false;
-			this.ntxbElevationOffset.TextChanged += new System.EventHandler(this.numericTextBox2_TextChanged);
+			this.ntxbElevationOffset.TextChanged += new System.EventHandler(this.ntxbElevationOffset_TextChanged);
 			// 
 			// chkShowGridlines
 			// 
