@@ -69,10 +69,9 @@ namespace TELRIVEL
         /// </summary>
         public static Bitmap TakeScreenShot(Rectangle r)
         {
-            Size sz = new Size(r.Width, r.Height);
             Bitmap b = new Bitmap(r.Width, r.Height, PixelFormat.Format32bppArgb);
             using (Graphics grBitMap = Graphics.FromImage(b))
-                grBitMap.CopyFromScreen(r.Left, r.Top, 0, 0, sz, CopyPixelOperation.SourceCopy);
+                grBitMap.CopyFromScreen(r.Left, r.Top, 0, 0, r.Size, CopyPixelOperation.SourceCopy);
             return b;
         }
 
@@ -102,10 +101,7 @@ namespace TELRIVEL
 
             string strFilter = "numId = " + EPSG.ToString();
             string strOrder = "";
-            string[] valores = null;
-            object arrvalsalida = Interface.InvokeGEMethod("CE_FilterGridData", new object[] { strFilter, strOrder });
-            if (arrvalsalida != null)
-                valores = (string[])arrvalsalida;
+            string[] valores = (string[])Interface.InvokeGEMethod("CE_FilterGridData", new object[] { strFilter, strOrder });
             // The grid name is taken from the third element of the returned row; if the lookup
             // returns nothing the name stays "Unknown", but EPSG keeps the new code.
             if (valores != null && valores.Length > 0)

@@ -209,8 +209,7 @@ namespace TELRIVEL
         private bool IsNumeric(string Expression)
         {
             double val;
-            NumberStyles style = NumberStyles.Number;
-            return double.TryParse(Expression, style, Interface._cInfoEnUS, out val);
+            return double.TryParse(Expression, NumberStyles.Number, Interface._cInfoEnUS, out val);
         }
 
         public int IntValue
@@ -222,7 +221,7 @@ namespace TELRIVEL
             }
             set
             {
-                _decimalValue = (decimal)value;
+                _decimalValue = value;
                 this.Text = value.ToString(_format, Interface._cInfoEnUS);
             }
         }
@@ -280,11 +279,11 @@ namespace TELRIVEL
         {
             get
             {
-                return (decimal)(_decimalValue);
+                return _decimalValue;
             }
             set
             {
-                _decimalValue = (decimal)value;
+                _decimalValue = value;
                 this.Text = value.ToString(_format, Interface._cInfoEnUS);
             }
         }
@@ -293,7 +292,7 @@ namespace TELRIVEL
         {
             get
             {
-                return (double)(double)(_decimalValue);
+                return (double)_decimalValue;
             }
             set
             {

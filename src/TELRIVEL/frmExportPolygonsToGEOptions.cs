@@ -114,7 +114,7 @@ namespace TELRIVEL
             // The zone is applied only on OK. Setting Value raises numUTMZone_ValueChanged, which
             // updates the EPSG and label.
             if (f.ShowDialog() == DialogResult.OK)
-                this.numUTMZone.Value = (decimal)f._utmZone;
+                this.numUTMZone.Value = f._utmZone;
             f.Dispose();
         }
 

@@ -272,14 +272,14 @@ namespace TELRIVEL
         {
           // For example, EPSG 32614 gives zone 14 north. Setting Value here raises
           // numUTMZone_ValueChanged when the value differs.
-          numUTMZone.Value = (decimal)(m_EPSG - 32600);
+          numUTMZone.Value = m_EPSG - 32600;
           rbtnSouthHem.Checked = false;
           rbtnNorthHem.Checked = true;
         }
         else // South hemisphere
         {
           // For example, EPSG 32719 gives zone 19 south.
-          numUTMZone.Value = (decimal)(m_EPSG - 32700);
+          numUTMZone.Value = m_EPSG - 32700;
           rbtnSouthHem.Checked = true;
           rbtnNorthHem.Checked = false;
         }
@@ -314,7 +314,7 @@ namespace TELRIVEL
       if (frm.ShowDialog() == DialogResult.OK)
       {
         // Assigning Value raises ValueChanged, which updates the grid name, EPSG and label.
-        numUTMZone.Value = (decimal)frm._utmZone;
+        numUTMZone.Value = frm._utmZone;
       }
       frm.Dispose();
     }

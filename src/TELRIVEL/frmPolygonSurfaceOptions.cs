@@ -74,7 +74,7 @@ namespace TELRIVEL
 			if (utmCalc.ShowDialog() == DialogResult.OK)
 			{
 				// The zone must lie in 1–60. A value outside the control's range throws.
-				this.numUTMZone.Value = (decimal)utmCalc._utmZone;
+				this.numUTMZone.Value = utmCalc._utmZone;
 			}
 			utmCalc.Dispose();
 		}
