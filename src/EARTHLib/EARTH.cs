@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace EARTHLib
 {
     /// <summary>SearchControllerGE</summary>
-    [Guid("A4F65992-5738-475B-9C16-CF102BCDE153"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
+    [Guid("A4F65992-5738-475B-9C16-CF102BCDE153"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class SearchControllerGEClass : ISearchControllerGE, SearchControllerGE
     {
@@ -40,7 +40,7 @@ namespace EARTHLib
     }
 
     /// <summary>TimeGE</summary>
-    [Guid("1AEDB68D-18A7-4CA9-B41B-3CE7E59FAB24"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
+    [Guid("1AEDB68D-18A7-4CA9-B41B-3CE7E59FAB24"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class TimeGEClass : ITimeGE, TimeGE
     {
@@ -98,7 +98,7 @@ namespace EARTHLib
 
     /// <summary>TimeIntervalGE</summary>
     [Guid("42DF0D46-7D49-4AE5-8EF6-9CA6E41EFEC1")]
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class TimeIntervalGEClass : ITimeIntervalGE, TimeIntervalGE
     {
@@ -115,7 +115,7 @@ namespace EARTHLib
     }
 
     /// <summary>TourControllerGE</summary>
-    [Guid("77C4C807-E257-43AD-BB3F-7CA88760BD29"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
+    [Guid("77C4C807-E257-43AD-BB3F-7CA88760BD29"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class TourControllerGEClass : ITourControllerGE, TourControllerGE
     {
@@ -193,7 +193,7 @@ namespace EARTHLib
     }
 
     /// <summary>ViewExtentsGE</summary>
-    [ComImport, Guid("D93BF052-FC68-4DB6-A4F8-A4DC9BEEB1C0"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("D93BF052-FC68-4DB6-A4F8-A4DC9BEEB1C0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class ViewExtentsGEClass : IViewExtentsGE, ViewExtentsGE
     {
         /// <summary>

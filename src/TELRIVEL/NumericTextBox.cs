@@ -61,7 +61,7 @@ namespace TELRIVEL
             // Enter runs the same checks as leaving the field; the event is raised once the value
             // is stored and before the text is reformatted, so handlers see the new value and the
             // raw text.
-            if (e.KeyChar == (char)13 && this.Validate())
+            if (e.KeyChar == (char)Keys.Enter && this.Validate())
             {
                 _decimalValue = decimal.Parse(this.Text,Interface._cInfoEnUS);
                 OnEnterKeyPressed(this, new EventArgs());
